@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
 using ArchestraEditorFramework;
-using ArchestraEditorFramework.Utilities;
 
 namespace S7CEditor
 {
