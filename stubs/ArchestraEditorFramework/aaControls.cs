@@ -81,6 +81,13 @@ namespace ArchestraEditorFramework
 		aaBaseEditorForm m_Form;
 		public string Attribute { get; set; }
 
+		/// <summary>The designers give it a transparent back color, which keeps the default one.</summary>
+		public override Color BackColor
+		{
+			get { return base.BackColor; }
+			set { if (value.A == 255) base.BackColor = value; }
+		}
+
 		void IaaBound.Bind(aaBaseEditorForm form)
 		{
 			string[] options = form.Object.GetOptions(Attribute);
@@ -137,6 +144,13 @@ namespace ArchestraEditorFramework
 	{
 		aaBaseEditorForm m_Form;
 		public string Attribute { get; set; }
+
+		/// <summary>The designers give it a transparent back color, which keeps the default one.</summary>
+		public override Color BackColor
+		{
+			get { return base.BackColor; }
+			set { if (value.A == 255) base.BackColor = value; }
+		}
 
 		void IaaBound.Bind(aaBaseEditorForm form)
 		{

@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 
 using ArchestraEditorFramework;
+using DeviceIntegration;
 
 namespace S7C_S7Editor
 {

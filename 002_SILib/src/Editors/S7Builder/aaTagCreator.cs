@@ -285,7 +285,7 @@ namespace S7C_S7Editor
 			this.itemBrowsePanel = new System.Windows.Forms.Panel();
 			this.s7ItemAreaPanel = new System.Windows.Forms.Panel();
 			this.aaGrpBoxItemArea = new ArchestraEditorFramework.aaGroupBox();
-			this.aaListViewItemArea = new S7C_S7Editor.aaListViewEx2();
+			this.aaListViewItemArea = new aaListViewEx2();
 			this.ch1ItemName = new System.Windows.Forms.ColumnHeader();
 			this.ch1ItemRef = new System.Windows.Forms.ColumnHeader();
 			this.ch1ItemComment = new System.Windows.Forms.ColumnHeader();
@@ -320,7 +320,7 @@ namespace S7C_S7Editor
 			this.aaGrpBoxBasketArea1 = new ArchestraEditorFramework.aaGroupBox();
 			this.treeViewBasket = new System.Windows.Forms.TreeView();
 			this.ImageList = new System.Windows.Forms.ImageList(this.components);
-			this.aaListViewBasket = new S7C_S7Editor.aaListViewEx2();
+			this.aaListViewBasket = new aaListViewEx2();
 			this.ch2ItemName = new System.Windows.Forms.ColumnHeader();
 			this.ch2ItemRef = new System.Windows.Forms.ColumnHeader();
 			this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
@@ -642,7 +642,7 @@ namespace S7C_S7Editor
 			this.aaListViewItemArea.TabIndex = 12;
 			this.aaListViewItemArea.View = System.Windows.Forms.View.Details;
 			this.aaListViewItemArea.Resize += new System.EventHandler(this.OnItemAreaChange);
-			this.aaListViewItemArea.Scrolling += new S7C_S7Editor.aaListViewEx2.ScrollingEventHandler(this.OnItemAreaChange);
+			this.aaListViewItemArea.Scrolling += new aaListViewEx2.ScrollingEventHandler(this.OnItemAreaChange);
 			this.aaListViewItemArea.Click += new System.EventHandler(this.aaListViewItemArea_ItemActivate);
 			this.aaListViewItemArea.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler(this.aaListViewItemArea_ColumnClick);
 			this.aaListViewItemArea.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.aaListViewItemArea_ItemDrag);
@@ -1066,7 +1066,7 @@ namespace S7C_S7Editor
 			this.aaListViewBasket.View = System.Windows.Forms.View.Details;
 			this.aaListViewBasket.Resize += new System.EventHandler(this.OnBasketChange);
 			this.aaListViewBasket.Editing += new ArchestraEditorFramework.aaListView.EditingEventHandler(this.aaListViewBasket_Editing);
-			this.aaListViewBasket.Scrolling += new S7C_S7Editor.aaListViewEx2.ScrollingEventHandler(this.OnBasketChange);
+			this.aaListViewBasket.Scrolling += new aaListViewEx2.ScrollingEventHandler(this.OnBasketChange);
 			this.aaListViewBasket.Adding += new ArchestraEditorFramework.aaListView.AddingEventHandler(this.aaListViewBasket_Adding);
 			this.aaListViewBasket.DragDrop += new System.Windows.Forms.DragEventHandler(this.aaListViewBasket_DragDrop);
 			this.aaListViewBasket.Click += new System.EventHandler(this.aaListViewBasket_ItemActivate);
@@ -2352,7 +2352,7 @@ namespace S7C_S7Editor
 					{
 						string Primitive = treeViewBasket.SelectedNode.Text;
 
-						string AddItemCmd = Primitive + ITEM_ADD;
+						string AddItemCmd = Primitive + "." + ITEM_ADD;
 						object[] names = new object[newItems.Count];
 						for(int i = 0; i < newItems.Count; i++)
 							names[i] = (string)newItems.GetKey(i);

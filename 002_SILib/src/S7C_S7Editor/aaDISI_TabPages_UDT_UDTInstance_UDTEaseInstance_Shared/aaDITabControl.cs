@@ -7,6 +7,7 @@ namespace S7C_S7Editor
 	using System.IO;
 	using System.Windows.Forms;
 	using ArchestraEditorFramework;
+	using DeviceIntegration;
 
 
 	[System.Runtime.InteropServices.ComVisible(false)]
