@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -97,26 +98,63 @@ namespace SIDirectEditors.Tests
 			Raise(box, "OnKeyDown", new KeyEventArgs(Keys.Enter));
 		}
 
-		/// <summary>Answers the next modal dialog with the result, or closes a message box with its first button; returns what it saw.</summary>
-		public static Answer Answer(DialogResult result)
+		/// <summary>Answers the modal dialogs as they come, in order: a DialogResult, or a path typed into a file dialog.
+		/// Gives the caption and texts of each dialog seen.</summary>
+		public static List<string> Dialogs(params object[] steps)
 		{
-			Answer answer = new Answer();
+			List<string> seen = new List<string>();
+			Queue<object> queue = new Queue<object>(steps);
+			HashSet<Form> done = new HashSet<Form>();
 			Timer timer = new Timer { Interval = 50 };
 			timer.Tick += delegate
 			{
-				Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+				Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !done.Contains(f));
 				if (dialog == null)
 					return;
-				timer.Stop();
-				answer.Text = string.Join("|", new[] { dialog.Text }.Concat(Texts(dialog)));
-				answer.Dialog = dialog;
-				dialog.DialogResult = result;
+				done.Add(dialog);
+				seen.Add(string.Join("|", new[] { dialog.Text }.Concat(Texts(dialog))));
+				object step = queue.Dequeue();
+				if (queue.Count == 0)
+					timer.Stop();
+				if (step is string)
+				{
+					dialog.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = (string)step;
+					dialog.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+				}
+				else
+					dialog.DialogResult = (DialogResult)step;
 			};
 			timer.Start();
-			return answer;
+			return seen;
 		}
 
-		static System.Collections.Generic.IEnumerable<string> Texts(Control parent)
+		public static T Find<T>(Control root, string name) where T : Control
+		{
+			return (T)Find(root, name);
+		}
+
+		/// <summary>Clicks the cell of a list view row as the user's mouse would.</summary>
+		public static void ClickCell(ListView list, ListViewItem item, int column)
+		{
+			int x = list.Columns.Cast<ColumnHeader>().Take(column).Sum(c => c.Width) + 3;
+			Raise(list, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, x, item.Bounds.Y + 2, 0));
+		}
+
+		/// <summary>Selects the rows, as a click on them would.</summary>
+		public static void Select(ListView list, params string[] texts)
+		{
+			foreach (ListViewItem item in list.Items)
+				item.Selected = texts.Contains(item.Text);
+			ListViewItem first = list.Items.Cast<ListViewItem>().First(i => i.Selected);
+			ClickCell(list, first, 0);
+		}
+
+		public static string[] Texts(ListView list)
+		{
+			return list.Items.Cast<ListViewItem>().Select(i => string.Join(",", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray();
+		}
+
+		static IEnumerable<string> Texts(Control parent)
 		{
 			foreach (Control c in parent.Controls)
 			{
@@ -132,11 +170,5 @@ namespace SIDirectEditors.Tests
 			Window.Close();
 			Window.Dispose();
 		}
-	}
-
-	public class Answer
-	{
-		public string Text;
-		public Form Dialog;
 	}
 }
