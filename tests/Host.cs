@@ -76,7 +76,7 @@ namespace SIDirectEditors.Tests
 		}
 
 		/// <summary>Calls a protected On... method of a control, as the user's mouse or keyboard would.</summary>
-		public static void Raise(Control control, string method, EventArgs e)
+		public static void Raise(object control, string method, EventArgs e)
 		{
 			MethodInfo m = null;
 			for (Type t = control.GetType(); m == null; t = t.BaseType)
@@ -98,31 +98,59 @@ namespace SIDirectEditors.Tests
 			Raise(box, "OnKeyDown", new KeyEventArgs(Keys.Enter));
 		}
 
-		/// <summary>Answers the modal dialogs as they come, in order: a DialogResult, or a path typed into a file dialog.
+		/// <summary>Types a text into the tree's label edit box and ends the edit, as Enter would.</summary>
+		public static void EditLabel(TreeView tree, string text)
+		{
+			tree.Controls.OfType<TextBox>().Single().Text = text;
+			tree.SelectedNode.EndEdit(false);
+			Application.DoEvents();
+		}
+
+		/// <summary>Right-clicks the node and chooses the entry of its context menu.</summary>
+		public static void Menu(TreeView tree, TreeNode node, string entry)
+		{
+			node.EnsureVisible();
+			Application.DoEvents();
+			Raise(tree, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0));
+			Raise(tree.ContextMenu, "OnPopup", EventArgs.Empty);
+			tree.ContextMenu.MenuItems.Cast<MenuItem>().Single(m => m.Text == entry).PerformClick();
+			Application.DoEvents();
+		}
+
+		/// <summary>Answers the modal dialogs as they come, in order: a DialogResult, a path typed into a file dialog,
+		/// the text of a button to click, or what to do with the dialog.
 		/// Gives the caption and texts of each dialog seen.</summary>
 		public static List<string> Dialogs(params object[] steps)
 		{
 			List<string> seen = new List<string>();
 			Queue<object> queue = new Queue<object>(steps);
-			HashSet<Form> done = new HashSet<Form>();
+			Form last = null;
 			Timer timer = new Timer { Interval = 50 };
 			timer.Tick += delegate
 			{
-				Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !done.Contains(f));
-				if (dialog == null)
+				Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+				if (dialog == null || dialog == last)
 					return;
-				done.Add(dialog);
+				last = dialog;
+				dialog.VisibleChanged += delegate { if (!dialog.Visible && last == dialog) last = null; };
 				seen.Add(string.Join("|", new[] { dialog.Text }.Concat(Texts(dialog))));
 				object step = queue.Dequeue();
 				if (queue.Count == 0)
 					timer.Stop();
-				if (step is string)
+				dialog.BeginInvoke((MethodInvoker)delegate
 				{
-					dialog.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = (string)step;
-					dialog.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
-				}
-				else
-					dialog.DialogResult = (DialogResult)step;
+					if (step is Action<Form>)
+						((Action<Form>)step)(dialog);
+					else if (step is string && !((string)step).Contains("/"))
+						dialog.Controls.OfType<Button>().First(b => b.Text == (string)step).PerformClick();
+					else if (step is string)
+					{
+						dialog.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = (string)step;
+						dialog.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+					}
+					else
+						dialog.DialogResult = (DialogResult)step;
+				});
 			};
 			timer.Start();
 			return seen;
@@ -133,20 +161,21 @@ namespace SIDirectEditors.Tests
 			return (T)Find(root, name);
 		}
 
-		/// <summary>Clicks the cell of a list view row as the user's mouse would.</summary>
-		public static void ClickCell(ListView list, ListViewItem item, int column)
+		/// <summary>Clicks the cell of a list view row as the user's mouse would; the selection changes between down and up.</summary>
+		public static void ClickCell(ListView list, ListViewItem item, int column, params string[] select)
 		{
 			int x = list.Columns.Cast<ColumnHeader>().Take(column).Sum(c => c.Width) + 3;
-			Raise(list, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, x, item.Bounds.Y + 2, 0));
+			MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, x, item.Bounds.Y + 2, 0);
+			Raise(list, "OnMouseDown", e);
+			foreach (ListViewItem i in list.Items)
+				i.Selected = select.Length == 0 ? i == item : select.Contains(i.Text);
+			Raise(list, "OnMouseUp", e);
 		}
 
-		/// <summary>Selects the rows, as a click on them would.</summary>
+		/// <summary>Clicks the first of the rows and selects them all.</summary>
 		public static void Select(ListView list, params string[] texts)
 		{
-			foreach (ListViewItem item in list.Items)
-				item.Selected = texts.Contains(item.Text);
-			ListViewItem first = list.Items.Cast<ListViewItem>().First(i => i.Selected);
-			ClickCell(list, first, 0);
+			ClickCell(list, list.Items.Cast<ListViewItem>().First(i => i.Text == texts[0]), 0, texts);
 		}
 
 		public static string[] Texts(ListView list)

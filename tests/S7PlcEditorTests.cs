@@ -180,5 +180,49 @@ namespace SIDirectEditors.Tests
 				Assert.Equal((short)1, host.Value("<Default>.Poke", "lock"));
 			}
 		}
+
+		[Fact]
+		public void BlockReadsAndBlockWritesAreEditedWithTheirItems()
+		{
+			using (Host host = new Host(ProgId, "S7C_S7.txt"))
+			{
+				TabPage page = host.Page("Block Read");
+				DeviceIntegration.aaDIPrimitiveListEx reads = Host.Find<DeviceIntegration.aaDIPrimitiveListEx>(page, "m_PrimitiveList");
+				Assert.Equal(new[] { "BR1,5000,Line1" }, Host.Texts(reads));
+				Assert.Equal("Block Read,Transaction Timeout,Access Path", string.Join(",", reads.Columns.Cast<ColumnHeader>().Select(c => c.Text)));
+				Host.Click(Host.Find<aaButton>(page, "m_AddPrimitiveButton"));
+				Host.Type(reads, "BR2");
+				Host.ClickCell(reads, reads.Items[1], 2);
+				Host.Type(reads, "Line2");
+				Assert.Equal("Line2", host.Value("BR2.AccessPath"));
+
+				Host.Select(reads, "BR1");
+				aaDynamicAttributeList items = Host.Find<aaDynamicAttributeList>(page, "m_AttributeList");
+				Host.Click(Host.Find<aaButton>(page, "m_AddAttributeButton"));
+				Host.Type(items, "Volume");
+				Assert.Equal(new[] { "Level", "Volume" }, host.List("BR1.ItemList"));
+				string csv = Path.GetTempFileName();
+				File.WriteAllLines(csv, new[] { "Flow,MW20", "\"Level\",\"MW10\"" });
+				Host.Dialogs(csv);
+				Host.Click(Host.Find<aaButton>(page, "m_ItemImportAttributeButton"));
+				Assert.Equal(new[] { "Level", "Volume", "Flow" }, host.List("BR1.ItemList"));
+				string exported = Path.GetTempFileName() + ".csv";
+				Host.Dialogs(exported);
+				Host.Click(Host.Find<aaButton>(page, "m_ItemExportAttributeButton"));
+				Assert.Equal("\"Flow\",\"MW20\"", File.ReadAllLines(exported)[2]);
+
+				Host.Select(reads, "BR1", "BR2");
+				Host.Dialogs(DialogResult.Yes);
+				Host.Click(Host.Find<aaButton>(page, "m_RemovePrimitiveButton"));
+				Assert.Empty(host.List("BlockReadList"));
+
+				page = host.Page("Block Write");
+				DeviceIntegration.aaDIPrimitiveListEx writes = Host.Find<DeviceIntegration.aaDIPrimitiveListEx>(page, "m_PrimitiveList");
+				Host.Select(writes, "BW1");
+				Host.ClickCell(writes, writes.Items[0], 1);
+				Host.Type(writes, "9000");
+				Assert.Equal(9000, host.Value("BW1.TransactionTimeOut"));
+			}
+		}
 	}
 }

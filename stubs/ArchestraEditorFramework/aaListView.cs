@@ -28,7 +28,7 @@ namespace ArchestraEditorFramework
 		TextBox m_Box;
 		ListViewItem m_EditItem;
 		int m_EditCol;
-		ListViewItem m_LastClicked;
+		ListViewItem m_SelectedBefore;
 
 		public string Dictionary { get; set; }
 		public bool DoubleClickEdit { get; set; }
@@ -109,13 +109,19 @@ namespace ArchestraEditorFramework
 				Editing(this, e);
 		}
 
-		/// <summary>A click on a cell of the row clicked before (a double-click with DoubleClickEdit) edits the cell.</summary>
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			ListViewItem item = GetItemAt(e.X, e.Y);
+			m_SelectedBefore = item != null && item.Selected && SelectedItems.Count == 1 ? item : null;
+			base.OnMouseDown(e);
+		}
+
+		/// <summary>A click on a cell of the selected row (a double-click with DoubleClickEdit) edits the cell.</summary>
 		protected override void OnMouseUp(MouseEventArgs e)
 		{
 			ListViewItem item = GetItemAt(e.X, e.Y);
-			if (!DoubleClickEdit && item != null && item == m_LastClicked && item.Selected && e.Button == MouseButtons.Left)
+			if (!DoubleClickEdit && item != null && item == m_SelectedBefore && e.Button == MouseButtons.Left)
 				EditCell(item, e.X);
-			m_LastClicked = item;
 			base.OnMouseUp(e);
 		}
 
