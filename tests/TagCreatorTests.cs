@@ -91,6 +91,20 @@ namespace SIDirectEditors.Tests
 		}
 
 		[Fact]
+		public void AMissingSymbolTableIsTold()
+		{
+			using (Host host = new Host(ProgId, "S7C_S7.txt"))
+			{
+				host.Page("Tag Creator");
+				host.Find<aaTextBox>("aaTxtBoxS7Symbol").Text = "/nonexistent/symbols.sdf";
+				List<string> told = Host.Dialogs(DialogResult.OK);
+				Host.Click(host.Find<aaButton>("aaBtnItemImport"));
+				Assert.Contains("The symbol table '/nonexistent/symbols.sdf' cannot be read", told.Single());
+				Assert.Equal("S7 Tags", Dump(host.Find<TreeView>("treeViewTab1").Nodes));
+			}
+		}
+
+		[Fact]
 		public void NameFiltersAreAddedEditedAndRemovedAndAnEmptyOneIsRefused()
 		{
 			using (Host host = new Host(ProgId, "S7C_S7.txt"))

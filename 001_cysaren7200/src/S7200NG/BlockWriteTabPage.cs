@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using ArchestraEditorFramework;
-using aaScanGroupControl;
 
 namespace DeviceIntegration
 {

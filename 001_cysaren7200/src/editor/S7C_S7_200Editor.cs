@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using ArchestrA.UserControl;
-using ArchestrA.Utility;
-using aaScanGroupControl;
 
 [Guid("065E2298-034A-461E-B2FB-3BAEA5A8D1D8")]
 [ClassInterface(ClassInterfaceType.AutoDual)]

@@ -35,11 +35,11 @@ namespace S7C_S7_200Editor
 				pulseAlarmsTab = null;
 				
 
-                DeviceIntegration.ScanGroupTabPage ScanGrouptab = new DeviceIntegration.ScanGroupTabPage();
+                S7C_S7Editor.SICustomScanGroupTabPage ScanGrouptab = new S7C_S7Editor.SICustomScanGroupTabPage();
                 MainTabPages.Add(ScanGrouptab);
                 ScanGrouptab = null;
 
-                DeviceIntegration.BlockReadTabPage ReadBlockTab = new DeviceIntegration.BlockReadTabPage();
+                S7C_S7Editor.BlockReadTabPage ReadBlockTab = new S7C_S7Editor.BlockReadTabPage();
                 MainTabPages.Add(ReadBlockTab);
                 ReadBlockTab = null;
 
