@@ -34,7 +34,7 @@ namespace ArchestraEditorFramework
 		{
 			aaObject obj = new aaObject();
 			obj.Name = Path.GetFileNameWithoutExtension(path);
-			var lines = File.ReadAllLines(path).Where(l => l.Trim() != "" && !l.StartsWith("#")).Select(l => l.Split(new[] { '=' }, 2)).ToList();
+			var lines = File.ReadAllLines(path).Where(l => l.Contains("=")).Select(l => l.Split(new[] { '=' }, 2)).ToList();
 			foreach (string[] kv in lines.Where(kv => kv[0].EndsWith(".Options")))
 				obj.Get(kv[0].Substring(0, kv[0].Length - 8), true).Options = kv[1].Split('|');
 			foreach (string[] kv in lines)
