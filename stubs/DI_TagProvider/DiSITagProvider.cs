@@ -84,9 +84,9 @@ namespace DI_TagProvider
 			string symbols = Text(doc, "Root/SymbolTable");
 			string source = Text(doc, "Root/SourceFile");
 			string[] areas = Text(doc, "Root/Step7LCID") == "1031" ? GERMAN_AREAS : ENGLISH_AREAS;
-			foreach (string line in Read(symbols, "symbol table"))
+			List<string[]> table = Read(symbols, "symbol table").Select(Fields).ToList();
+			foreach (string[] fields in table)
 			{
-				string[] fields = Fields(line);
 				if (fields.Length < 2)
 					continue;
 				string address = fields[1];
@@ -98,13 +98,14 @@ namespace DI_TagProvider
 					Comment = fields.Length > 3 ? fields[3] : "", Area = area });
 			}
 			if (source != "")
-				ReadDataBlocks(Read(source, "source file"), Read(symbols, "symbol table").Select(Fields).ToList());
+				ReadDataBlocks(Read(source, "source file"), table);
 
 			foreach (string area in m_Items.Select(i => i.Area).Distinct())
 			{
 				int top = NewNode(area, i => i.Area == area);
-				foreach (var group in m_Items.Where(i => i.Area == area).GroupBy(i => area == "DB" ? i.Reference.Split(',')[0] : i.Type))
-					m_Nodes[top].Children.Add(NewNode(group.Key, i => i.Area == area && (area == "DB" ? i.Reference.Split(',')[0] : i.Type) == group.Key));
+				Func<Item, string> child = i => area == "DB" ? i.Reference.Split(',')[0] : i.Type;
+				foreach (string key in m_Items.Where(i => i.Area == area).Select(child).Distinct())
+					m_Nodes[top].Children.Add(NewNode(key, i => i.Area == area && child(i) == key));
 				Top("S7 Tag").Add(top);
 			}
 			foreach (string type in m_Items.Select(i => i.Type).Distinct())
