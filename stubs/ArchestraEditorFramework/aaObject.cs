@@ -245,13 +245,9 @@ namespace ArchestraEditorFramework
 				int i = items.IndexOf(pair[0]);
 				if (i < 0)
 					return "no such item: " + pair[0];
-				string reference = Reference(prim, pair[0]);
-				SetReference(prim, pair[0], null);
+				MoveReference(prim, pair[0], pair.Length > 1 ? pair[1] : null);
 				if (pair.Length > 1)
-				{
 					items[i] = pair[1];
-					SetReference(prim, pair[1], reference);
-				}
 				else
 					items.RemoveAt(i);
 			}
@@ -267,11 +263,7 @@ namespace ArchestraEditorFramework
 			if (command.StartsWith("ADD:"))
 				SetReference(prim, pair[0], pair[1]);
 			else if (command.StartsWith("REN:"))
-			{
-				string reference = Reference(prim, pair[0]);
-				SetReference(prim, pair[0], null);
-				SetReference(prim, pair[1], reference);
-			}
+				MoveReference(prim, pair[0], pair[1]);
 			else
 				return "bad alias command";
 			return null;
@@ -282,6 +274,15 @@ namespace ArchestraEditorFramework
 			string[] db = List(prim + ".AliasDatabase") ?? new string[0];
 			string entry = db.FirstOrDefault(e => e.StartsWith(item + "="));
 			return entry == null ? null : entry.Substring(item.Length + 1);
+		}
+
+		/// <summary>Moves the item's reference to the new name, or drops it when there is none.</summary>
+		void MoveReference(string prim, string item, string newName)
+		{
+			string reference = Reference(prim, item);
+			SetReference(prim, item, null);
+			if (newName != null)
+				SetReference(prim, newName, reference);
 		}
 
 		void SetReference(string prim, string item, string reference)
