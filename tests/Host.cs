@@ -145,6 +145,8 @@ namespace SIDirectEditors.Tests
 						dialog.Controls.OfType<Button>().First(b => b.Text == (string)step).PerformClick();
 					else if (step is string)
 					{
+						// from the home folder, as the dialog opens or saves nothing while the folder it remembers (~/.mono/mwf_config) is gone
+						Click(All(dialog).First(c => c.Text == "Personal"));
 						dialog.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = (string)step;
 						dialog.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
 					}
@@ -185,13 +187,12 @@ namespace SIDirectEditors.Tests
 
 		static IEnumerable<string> Texts(Control parent)
 		{
-			foreach (Control c in parent.Controls)
-			{
-				if (c.Visible && c.Text != "")
-					yield return c.Text;
-				foreach (string s in Texts(c))
-					yield return s;
-			}
+			return All(parent).Where(c => c.Visible && c.Text != "").Select(c => c.Text);
+		}
+
+		static IEnumerable<Control> All(Control parent)
+		{
+			return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
 		}
 
 		public void Dispose()
