@@ -123,22 +123,25 @@ namespace SIDirectEditors.Tests
 				Assert.Equal(new[] { "7000", "Line2" }, new[] { host.Value("BW2.TransactionTimeOut"), host.Value("BW2.AccessPath") }.Select(Convert.ToString));
 
 				Host.Select(writes, "BW1");
+				Assert.True(Host.Find<aaButton>(page, "m_ItemExportAttributeButton").Enabled);
 				aaDynamicAttributeList items = Host.Find<aaDynamicAttributeList>(page, "m_AttributeList");
 				Assert.Equal(new[] { "Valve,Q0.1" }, Host.Texts(items));
 				Host.Click(Host.Find<aaButton>(page, "m_AddAttributeButton"));
 				Host.Type(items, "Pump");
-				Host.Select(items, "Valve");
-				List<string> asked = Host.Dialogs(DialogResult.Yes);
-				Host.Click(Host.Find<aaButton>(page, "m_RemoveAttributeButton"));
-				Assert.StartsWith("Remove Item", asked.Single());
-				Assert.Equal(new[] { "Pump" }, host.List("BW1.ItemList"));
 
 				string csv = Path.GetTempFileName();
-				File.WriteAllLines(csv, new[] { "\"Pump\",\"Q0.2\"", "\"Mixer\"", "\"Heater\",\"Q0.3\"" });
-				asked = Host.Dialogs(csv, DialogResult.OK, DialogResult.No);
+				File.WriteAllLines(csv, new[] { "\"Pump\",\"Q0.2\"", "\"Mixer\"", "\"Heater\",\"Q0.3\"", "Valve,Q0.4" });
+				List<string> asked = Host.Dialogs(csv, DialogResult.OK, DialogResult.Yes, DialogResult.No);
 				Host.Click(Host.Find<aaButton>(page, "m_ItemImportAttributeButton"));
-				Assert.StartsWith("Resolve Item Reference Conflict for 'Pump'", asked[2]);
+				Assert.StartsWith("Resolve Item Reference Conflict for 'Valve'", asked[2]);
+				Assert.StartsWith("Resolve Item Reference Conflict for 'Pump'", asked[3]);
 				Assert.Contains("Warning:   Ignoring invalid line '\"Mixer\"'", host.Object.Messages);
+				Assert.Equal(new[] { "Pump,<undefined>", "Heater,Q0.3", "Valve,Q0.4" }, Host.Texts(items));
+
+				Host.Select(items, "Valve");
+				asked = Host.Dialogs(DialogResult.Yes);
+				Host.Click(Host.Find<aaButton>(page, "m_RemoveAttributeButton"));
+				Assert.StartsWith("Remove Item", asked.Single());
 				Assert.Equal(new[] { "Pump", "Heater" }, host.List("BW1.ItemList"));
 				Assert.Equal(new[] { "Pump=<undefined>", "Heater=Q0.3" }, host.List("BW1.AliasDatabase"));
 

@@ -138,6 +138,8 @@ namespace SIDirectEditors.Tests
 				Host.Select(Host.Find<DeviceIntegration.aaDIPrimitiveListEx>(page, "m_PrimitiveList"), "SG1");
 				aaDynamicAttributeList items = Host.Find<aaDynamicAttributeList>(page, "m_AttributeList");
 				Assert.Equal(new[] { "Motor_On,I0.0", "Speed,DB5,INT0" }, Host.Texts(items));
+				aaButton export = Host.Find<aaButton>(page, "m_ItemExportAttributeButton");
+				Assert.True(export.Enabled);
 
 				Host.Click(Host.Find<aaButton>(page, "m_AddAttributeButton"));
 				Host.Type(items, "Valve");
@@ -156,12 +158,11 @@ namespace SIDirectEditors.Tests
 				Assert.StartsWith("Resolve Item Reference Conflict for 'Valve'", asked[2]);
 				Assert.Equal(new[] { "Speed", "Valve", "Motor_On" }, host.List("SG1.ItemList"));
 				Assert.Equal(new[] { "Speed=DB5,INT0", "Valve=Q4.2", "Motor_On=I0.0" }, host.List("SG1.AliasDatabase"));
+				Assert.Equal(new[] { "Speed,DB5,INT0", "Valve,Q4.2", "Motor_On,I0.0" }, Host.Texts(items));
 				Assert.Contains("Warning:   Ignoring invalid line 'not a valid line'", host.Object.Messages);
 				Assert.Contains("Info: Duplicate entry ignored: Speed", host.Object.Messages);
 
 				string exported = Path.GetTempFileName() + ".csv";
-				aaButton export = Host.Find<aaButton>(page, "m_ItemExportAttributeButton");
-				Assert.True(export.Enabled);
 				Host.Dialogs(exported);
 				Host.Click(export);
 				Assert.Equal(new[] { "\"Speed\",\"DB5,INT0\"", "\"Valve\",\"Q4.2\"", "\"Motor_On\",\"I0.0\"" }, File.ReadAllLines(exported));
@@ -197,19 +198,21 @@ namespace SIDirectEditors.Tests
 				Assert.Equal("Line2", host.Value("BR2.AccessPath"));
 
 				Host.Select(reads, "BR1");
+				Assert.True(Host.Find<aaButton>(page, "m_ItemExportAttributeButton").Enabled);
 				aaDynamicAttributeList items = Host.Find<aaDynamicAttributeList>(page, "m_AttributeList");
 				Host.Click(Host.Find<aaButton>(page, "m_AddAttributeButton"));
 				Host.Type(items, "Volume");
 				Assert.Equal(new[] { "Level", "Volume" }, host.List("BR1.ItemList"));
 				string csv = Path.GetTempFileName();
-				File.WriteAllLines(csv, new[] { "Flow,MW20", "\"Level\",\"MW10\"" });
-				Host.Dialogs(csv);
+				File.WriteAllLines(csv, new[] { "Flow,MW20", "\"Level\",\"MW10\"", "Volume,MW30" });
+				Host.Dialogs(csv, DialogResult.Yes);
 				Host.Click(Host.Find<aaButton>(page, "m_ItemImportAttributeButton"));
-				Assert.Equal(new[] { "Level", "Volume", "Flow" }, host.List("BR1.ItemList"));
+				Assert.Equal(new[] { "Level", "Flow", "Volume" }, host.List("BR1.ItemList"));
+				Assert.Equal(new[] { "Level,MW10", "Flow,MW20", "Volume,MW30" }, Host.Texts(items));
 				string exported = Path.GetTempFileName() + ".csv";
 				Host.Dialogs(exported);
 				Host.Click(Host.Find<aaButton>(page, "m_ItemExportAttributeButton"));
-				Assert.Equal("\"Flow\",\"MW20\"", File.ReadAllLines(exported)[2]);
+				Assert.Equal("\"Flow\",\"MW20\"", File.ReadAllLines(exported)[1]);
 
 				Host.Select(reads, "BR1", "BR2");
 				Host.Dialogs(DialogResult.Yes);

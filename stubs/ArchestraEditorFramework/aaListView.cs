@@ -162,20 +162,29 @@ namespace ArchestraEditorFramework
 			Columns.Add("Item Reference", 200);
 		}
 
+		/// <summary>Shows the items of the primitive, the first one selected.</summary>
 		public void SetPrimitive(string primitive)
 		{
 			m_Primitive = primitive;
+			Reload();
+			if (Items.Count > 0)
+				Items[0].Selected = true;
+		}
+
+		/// <summary>Shows the items that the object holds for the primitive.</summary>
+		void Reload()
+		{
 			Items.Clear();
-			if (m_ParentForm == null || primitive == "")
+			if (m_ParentForm == null || m_Primitive == "")
 				return;
-			Array names = m_ParentForm.GetData(primitive + ".ItemList") as Array;
+			Array names = m_ParentForm.GetData(m_Primitive + ".ItemList") as Array;
 			if (names == null)
 				return;
 			foreach (object name in names)
 			{
-				m_ParentForm.SetData(primitive + "._AliasReference", "", name);
+				m_ParentForm.SetData(m_Primitive + "._AliasReference", "", name);
 				ListViewItem item = new ListViewItem(name.ToString());
-				item.SubItems.Add(Convert.ToString(m_ParentForm.GetData(primitive + "._AliasReference")));
+				item.SubItems.Add(Convert.ToString(m_ParentForm.GetData(m_Primitive + "._AliasReference")));
 				Items.Add(item);
 			}
 		}
@@ -186,12 +195,8 @@ namespace ArchestraEditorFramework
 			if (!m_ParentForm.IsSuccess())
 				return;
 			for (int i = 0; i < names.Length; i++)
-			{
 				m_ParentForm.SetData(m_Primitive + ".AliasDatabase", "", "ADD:" + names[i] + TOKEN_DELIMITER + refs[i]);
-				ListViewItem item = new ListViewItem(names[i].ToString());
-				item.SubItems.Add(refs[i].ToString());
-				Items.Add(item);
-			}
+			Reload();
 		}
 
 		protected override void OnAdding(AddingEventArgs e)
