@@ -190,7 +190,7 @@ namespace SIDirectEditors.Tests
 			return All(parent).Where(c => c.Visible && c.Text != "").Select(c => c.Text);
 		}
 
-		static IEnumerable<Control> All(Control parent)
+		public static IEnumerable<Control> All(Control parent)
 		{
 			return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
 		}

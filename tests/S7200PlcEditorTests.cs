@@ -77,9 +77,16 @@ namespace SIDirectEditors.Tests
 				Assert.Equal(new[] { "1", "1" }, new[] { "ConnectionResource", "LTSAPBack" }.Select(a => Convert.ToString(host.Value(a, "lock"))));
 
 				Host.Click(useDefault);
+				Assert.Equal((short)2, host.Value("_UseDefaultTSAP", "lock"));
 				string[] cascaded = { "LTSAPFrontList", "LTSAPFront", "LTSAPBackList", "LTSAPBack", "ConnectionResourceList", "ConnectionResource", "TSAPRackSlot", "TSAPRack", "TSAPSlot" };
-				Assert.All(cascaded, a => Assert.Equal((short)2, host.Value(a, "lock")));
-				Assert.Equal((short)1, host.Find<aaLockIcon>("aaLockIconLTSAPFront").GetLockState());
+				Assert.All(cascaded, a => Assert.Equal((short)1, host.Value(a, "lock")));
+				Host.Click(host.Find<aaLockIcon>("aaLockIconLTSAPFront"));
+				Assert.Equal((short)2, host.Value("LTSAPFront", "lock"));
+
+				Host.Click(useDefault);
+				Assert.All(cascaded, a => Assert.Equal((short)1, host.Value(a, "lock")));
+				Assert.All(new[] { "aaLockIconLTSAPFront", "aaLockIconLTSAPBack", "aaLockIconConnectionResource", "TSAPRackSlotLockIcon" },
+					i => Assert.Equal((short)1, host.Find<aaLockIcon>(i).GetLockState()));
 			}
 		}
 
@@ -111,6 +118,8 @@ namespace SIDirectEditors.Tests
 			{
 				TabPage page = host.Page("Block Write");
 				Assert.IsType<DeviceIntegration.BlockWriteTabPage>(page);
+				Assert.All(Host.All(page).Where(c => c is aaButton || c is aaLockIcon),
+					c => Assert.True(page.ClientRectangle.Contains(page.RectangleToClient(c.RectangleToScreen(c.ClientRectangle))), c.Name));
 				DeviceIntegration.aaDIPrimitiveListEx writes = Host.Find<DeviceIntegration.aaDIPrimitiveListEx>(page, "m_PrimitiveList");
 				Assert.Equal("Block Write,Transaction Timeout,Access Path", string.Join(",", writes.Columns.Cast<ColumnHeader>().Select(c => c.Text)));
 				Host.Click(Host.Find<aaButton>(page, "m_AddPrimitiveButton"));

@@ -25,6 +25,13 @@ namespace ArchestraEditorFramework
 
 	public class aaTabPage : TabPage, IaaText
 	{
+		/// <summary>A page comes at the size of the editor's page that the pages' code lays out for
+		/// (a control at (4,22) of 696x558 anchored on all sides keeps 4 pixels to the right and below).</summary>
+		public aaTabPage()
+		{
+			Size = new Size(704, 584);
+		}
+
 		public string Attribute { get; set; }
 		public string Dictionary { get; set; }
 		public string PhraseID { get; set; }

@@ -1098,7 +1098,7 @@ namespace S7C_S7_200Editor
 		{
 			short lockState;
 			lockState = useDefaultTSAPLockIcon.GetLockState();
-			if (lockState == UNLOCKED)
+			if (lockState == LOCKED_IN_ME)
 			{
 				object value = GetData("_UseDefaultTSAP","lock");
 				string lockAtt = Convert.ToString(value);
