@@ -132,6 +132,7 @@ namespace SIDirectEditors.Tests
 
 				Host.Menu(filters, Node(filters, "Name Filters", "?amp"), "Remove Filter");
 				Assert.Equal("Name Filters(*on)", Dump(filters.Nodes));
+				Assert.Equal("*on;", host.Value("NameFilters"));
 			}
 		}
 
@@ -200,16 +201,13 @@ namespace SIDirectEditors.Tests
 		[Fact]
 		public void AnItemThereWithAnotherReferenceIsAskedAbout()
 		{
-			using (Host host = new Host(ProgId, "S7C_S7.txt"))
+			string file = Path.GetTempFileName();
+			File.WriteAllLines(file, File.ReadAllLines(Host.Example("S7C_S7.txt")).Select(l => l.StartsWith("SG1.ItemList=") ? l + "|Motor_Off"
+				: l.StartsWith("SG1.AliasDatabase=") ? "SG1.AliasDatabase=Motor_On=I9.0|Speed=DB5,INT0|Motor_Off=<undefined>" : l));
+			using (Host host = new Host(ProgId, file))
 			{
 				Import(host);
-				aaListView basket = (aaListView)Basket(host, "Scan Group", "SG1");
-				Host.Click(host.Find<aaButton>("m_BtnAddItem"));
-				Host.Type(basket, "Motor_Off");
-				ListViewItem motorOn = basket.Items.Cast<ListViewItem>().Single(i => i.Text == "Motor_On");
-				Host.Select(basket, "Motor_On");
-				Host.ClickCell(basket, motorOn, 1);
-				Host.Type(basket, "I9.0");
+				ListView basket = Basket(host, "Scan Group", "SG1");
 				Choose(host.Find<TreeView>("treeViewTab1"), "S7 Tags", "I", "BOOL");
 				foreach (ListViewItem item in host.Find<ListView>("aaListViewItemArea").Items)
 					item.Selected = true;
@@ -230,6 +228,7 @@ namespace SIDirectEditors.Tests
 				Assert.Contains("Item <Motor_Off> is modified", asked.Single());
 				Assert.Equal(new[] { "Motor_Off=I0.1", "Motor_On=I0.0", "Speed=DB5,INT0" }, References(host));
 				Assert.Equal(new[] { "Motor_On", "Speed", "Motor_Off" }, host.List("SG1.ItemList"));
+				Assert.Equal(new[] { "Motor_Off,I0.1", "Motor_On,I0.0", "Speed,DB5,INT0" }, Host.Texts(basket));
 			}
 		}
 
@@ -292,8 +291,8 @@ namespace SIDirectEditors.Tests
 				{
 					((ComboBox)dialog.Controls["cmbArea"]).SelectedItem = "E";
 					((ComboBox)dialog.Controls["cmbSize"]).SelectedIndex = 0;
-					((NumericUpDown)dialog.Controls["numStart"]).Value = 1;
-					((NumericUpDown)dialog.Controls["numBit"]).Value = 6;
+					dialog.Controls["numStart"].Text = "2";
+					dialog.Controls["numBit"].Text = "6";
 					((NumericUpDown)dialog.Controls["numCount"]).Value = 0;
 					((Button)dialog.Controls["btnOk"]).PerformClick();
 				};
@@ -304,7 +303,7 @@ namespace SIDirectEditors.Tests
 				};
 				Host.Dialogs(bits, DialogResult.OK, count);
 				Host.Click(host.Find<aaButton>("aaBtnAutogen"));
-				Assert.Equal(new[] { "E1_6=E1.6", "E1_7=E1.7", "E2_0=E2.0" }, host.List("BW1.AliasDatabase").Skip(3));
+				Assert.Equal(new[] { "E2_6=E2.6", "E2_7=E2.7", "E3_0=E3.0" }, host.List("BW1.AliasDatabase").Skip(3));
 			}
 		}
 
@@ -321,6 +320,9 @@ namespace SIDirectEditors.Tests
 				Basket(host, "Block Read", "BR1");
 				Host.Click(host.Find<aaButton>("m_BtnAddItem"));
 				Host.Type((aaListView)host.Find<ListView>("aaListViewBasket"), "Volume");
+				Node(basket, "DA Groups", "Block Write", "BW1").EnsureVisible();
+				Application.DoEvents();
+				Assert.NotSame(basket.Nodes[0], basket.TopNode);
 
 				TabPage scanGroup = host.Page("Scan Group");
 				Assert.Equal(new[] { "<Default>", "SG1", "Slow" }, Host.Texts(Host.Find<ListView>(scanGroup, "m_PrimitiveList")).Select(t => t.Split(',')[0]));

@@ -68,7 +68,7 @@ namespace S7C_S7Editor
 			else if(cmbSize.SelectedIndex > 0)
 				prefix += SIZE_LETTERS[cmbSize.SelectedIndex];
 
-			int count = (int)numCount.Value;
+			int count = Number(numCount);
 			if(count < 1)
 			{
 				MessageBox.Show(this, "Enter a count of at least 1.", Text);
@@ -82,11 +82,11 @@ namespace S7C_S7Editor
 				string reference;
 				if(cmbSize.SelectedIndex == 0)
 				{
-					int bit = (int)numStart.Value * 8 + (int)numBit.Value + i;
+					int bit = Number(numStart) * 8 + Number(numBit) + i;
 					reference = prefix + (bit / 8) + "." + (bit % 8);
 				}
 				else
-					reference = prefix + ((int)numStart.Value + i * SIZE_BYTES[cmbSize.SelectedIndex]);
+					reference = prefix + (Number(numStart) + i * SIZE_BYTES[cmbSize.SelectedIndex]);
 
 				string name = reference.Replace(",", "_").Replace(".", "_");
 				m_Items[i] = new ListViewItem(name);
@@ -94,6 +94,17 @@ namespace S7C_S7Editor
 				m_ItemsName[i] = name;
 			}
 			DialogResult = DialogResult.OK;
+		}
+
+		/// <summary>
+		/// The number the box shows: Mono's NumericUpDown may not have taken a typed text into its Value yet.
+		/// </summary>
+		private static int Number(NumericUpDown box)
+		{
+			decimal typed;
+			if(decimal.TryParse(box.Text, out typed))
+				box.Value = Math.Max(box.Minimum, Math.Min(box.Maximum, typed));
+			return (int)box.Value;
 		}
 
 		#region Windows Form Designer generated code

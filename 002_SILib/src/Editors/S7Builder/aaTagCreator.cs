@@ -1268,13 +1268,13 @@ namespace S7C_S7Editor
 				tagProvider.UnInitialize();
 
 				if(treeViewTab1.TopNode != null)
-					treeViewTab1.TopNode.Nodes.Clear();
+					treeViewTab1.Nodes[0].Nodes.Clear();
 				if(treeViewTab2.TopNode != null)
-					treeViewTab2.TopNode.Nodes.Clear();
+					treeViewTab2.Nodes[0].Nodes.Clear();
 				if(treeViewTab3.TopNode != null)
 				{
-					treeViewTab3.TopNode.Collapse();
-					treeViewTab3.TopNode.Nodes.Clear();
+					treeViewTab3.Nodes[0].Collapse();
+					treeViewTab3.Nodes[0].Nodes.Clear();
 				}
 
 				tagProvider = null;
@@ -1364,7 +1364,7 @@ namespace S7C_S7Editor
 			if(tagProvider == null)
 				return;
 
-			if(treeViewTab1.TopNode.Nodes.Count > 0)
+			if(treeViewTab1.Nodes[0].Nodes.Count > 0)
 			{
 				// Retrieve the selected node and populate the list view
 				if(treeViewTab1.SelectedNode != null && treeViewTab1.SelectedNode.Tag != null)
@@ -1399,11 +1399,11 @@ namespace S7C_S7Editor
 					{
 						TreeNode item = new TreeNode(tv.get_Column(j));
 						item.Tag = (int)nodes.GetValue(i-1);
-						treeViewTab1.TopNode.Nodes.Add(item);
+						treeViewTab1.Nodes[0].Nodes.Add(item);
 					}
 				}
 
-				foreach(TreeNode topNode in treeViewTab1.TopNode.Nodes)
+				foreach(TreeNode topNode in treeViewTab1.Nodes[0].Nodes)
 				{
 					Array bnodes = (Array)tagProvider.GetNodesHandles((int)topNode.Tag);
 					tvcol = (ITagColl)tagProvider.GetNodesProperty(bnodes);
@@ -1419,7 +1419,7 @@ namespace S7C_S7Editor
 					}
 				}
 
-				treeViewTab1.TopNode.Expand();
+				treeViewTab1.Nodes[0].Expand();
 			}
 			catch(System.Runtime.InteropServices.COMException comExcep)
 			{
@@ -1448,8 +1448,8 @@ namespace S7C_S7Editor
 				if(item != "")
 				{
 					TreeNode tNode = new TreeNode(item);
-					treeViewTab2.TopNode.Nodes.Add(tNode);
-					treeViewTab2.TopNode.Expand();
+					treeViewTab2.Nodes[0].Nodes.Add(tNode);
+					treeViewTab2.Nodes[0].Expand();
 				}
 			}
 		}
@@ -1459,13 +1459,13 @@ namespace S7C_S7Editor
 			if(tagProvider == null)
 				return;
 
-			if(treeViewTab2.TopNode.Nodes.Count == 0)
+			if(treeViewTab2.Nodes[0].Nodes.Count == 0)
 			{
 				string NameFilter = Convert.ToString(m_ParentForm.GetData("NameFilters"));
 				LoadTreeViewTab2Nodes(NameFilter);
 			}
 
-			if(treeViewTab2.TopNode.Nodes.Count > 0)
+			if(treeViewTab2.Nodes[0].Nodes.Count > 0)
 			{
 				// Retrieve the selected node and popluate the list view
 				if(treeViewTab2.SelectedNode != null)
@@ -1503,11 +1503,11 @@ namespace S7C_S7Editor
 					{
 						TreeNode item = new TreeNode(tv.get_Column(j));
 						item.Tag = (int)nodes.GetValue(i-1);
-						treeViewTab2.TopNode.Nodes.Add(item);
+						treeViewTab2.Nodes[0].Nodes.Add(item);
 					}
 				}
 
-				foreach(TreeNode topNode in treeViewTab2.TopNode.Nodes)
+				foreach(TreeNode topNode in treeViewTab2.Nodes[0].Nodes)
 				{
 					Array bnodes = (Array)tagProvider.GetNodesHandles((int)topNode.Tag);
 					tvcol = (ITagColl)tagProvider.GetNodesProperty(bnodes);
@@ -1523,7 +1523,7 @@ namespace S7C_S7Editor
 					}
 				}
 
-				treeViewTab2.TopNode.Expand();
+				treeViewTab2.Nodes[0].Expand();
 			}
 			catch(System.Runtime.InteropServices.COMException comExcep)
 			{
@@ -1544,7 +1544,7 @@ namespace S7C_S7Editor
 			if(tagProvider == null)
 				return;
 
-			if(treeViewTab3.TopNode.Nodes.Count > 0)
+			if(treeViewTab3.Nodes[0].Nodes.Count > 0)
 			{
 				// Retrieve the selected node and populate the list view
 				if(treeViewTab3.SelectedNode != null && treeViewTab3.SelectedNode.Tag != null)
@@ -1579,11 +1579,11 @@ namespace S7C_S7Editor
 					{
 						TreeNode item = new TreeNode(tv.get_Column(j));
 						item.Tag = (int)nodes.GetValue(i-1);
-						treeViewTab3.TopNode.Nodes.Add(item);
+						treeViewTab3.Nodes[0].Nodes.Add(item);
 					}
 				}
 
-				foreach(TreeNode topNode in treeViewTab3.TopNode.Nodes)
+				foreach(TreeNode topNode in treeViewTab3.Nodes[0].Nodes)
 				{
 					Array bnodes = (Array)tagProvider.GetNodesHandles((int)topNode.Tag);
 					tvcol = (ITagColl)tagProvider.GetNodesProperty(bnodes);
@@ -1599,7 +1599,7 @@ namespace S7C_S7Editor
 					}
 				}
 
-				treeViewTab3.TopNode.Expand();
+				treeViewTab3.Nodes[0].Expand();
 			}
 			catch(System.Runtime.InteropServices.COMException comExcep)
 			{
@@ -1895,6 +1895,11 @@ namespace S7C_S7Editor
 				}
 				pNode.Nodes.Remove(tNode);
 
+				string filters = "";
+				foreach(TreeNode fNode in pNode.Nodes)
+					filters += fNode.Text + ";";
+				m_ParentForm.SetData("NameFilters", filters);
+
 				if(treeViewTab2.SelectedNode == tNode)
 				{
 					aaListViewItemArea.Items.Clear();
@@ -1951,7 +1956,7 @@ namespace S7C_S7Editor
 			}
 
 			string filters = "";
-			foreach(TreeNode tNode in treeViewTab2.TopNode.Nodes)
+			foreach(TreeNode tNode in treeViewTab2.Nodes[0].Nodes)
 			{
 				if(tNode == e.Node)
 					filters += e.Label + ";";
@@ -2013,7 +2018,7 @@ namespace S7C_S7Editor
 			if(treeViewBasket.TopNode == null)
 				return NodeExists;
 
-			if(treeViewBasket.TopNode.Nodes.Count > 0 && !m_bRefreshPage)
+			if(treeViewBasket.Nodes[0].Nodes.Count > 0 && !m_bRefreshPage)
 				return NodeExists;
 
 			try
@@ -2021,8 +2026,8 @@ namespace S7C_S7Editor
 				if(m_ParentForm != null)
 				{
 					treeViewBasket.ImageList = ImageList;
-					treeViewBasket.TopNode.ImageIndex = 3;
-					treeViewBasket.TopNode.Nodes.Clear();
+					treeViewBasket.Nodes[0].ImageIndex = 3;
+					treeViewBasket.Nodes[0].Nodes.Clear();
 
 					// Add scan groups
 					Array sgs = m_ParentForm.GetData("ScanGroupList", "value") as Array;
@@ -2036,7 +2041,7 @@ namespace S7C_S7Editor
 					TreeNode sgTreeNode = null;
 					sgTreeNode = new TreeNode("Scan Group", sgIcon, sgIcon);
 
-					treeViewBasket.TopNode.Nodes.Add(sgTreeNode);
+					treeViewBasket.Nodes[0].Nodes.Add(sgTreeNode);
 
 					TreeNode tNode;
 					foreach(object sg in sgs)
@@ -2069,7 +2074,7 @@ namespace S7C_S7Editor
 
 					TreeNode brTreeNode = null;
 					brTreeNode = new TreeNode("Block Read", sgIcon, sgIcon);
-					treeViewBasket.TopNode.Nodes.Add(brTreeNode);
+					treeViewBasket.Nodes[0].Nodes.Add(brTreeNode);
 					if(brs != null)
 					{
 						foreach(object br in brs)
@@ -2101,7 +2106,7 @@ namespace S7C_S7Editor
 					TreeNode bwTreeNode = null;
 					bwTreeNode = new TreeNode("Block Write", sgIcon, sgIcon);
 
-					treeViewBasket.TopNode.Nodes.Add(bwTreeNode);
+					treeViewBasket.Nodes[0].Nodes.Add(bwTreeNode);
 					if(bws != null)
 					{
 						foreach(object bw in bws)
@@ -2123,7 +2128,7 @@ namespace S7C_S7Editor
 					}
 
 					RefreshButtons("");
-					treeViewBasket.TopNode.Expand();
+					treeViewBasket.Nodes[0].Expand();
 				}
 			}
 			catch(Exception excepton)
@@ -2212,6 +2217,7 @@ namespace S7C_S7Editor
 					if(BasketSorter.SortColumn != 0)
 						ShowHeaderIcon(aaListViewBasket, BasketSorter.SortColumn, SortOrder.None);
 					BasketSorter.SortColumn = 0;
+					aaListViewBasket.Sort();
 					ShowHeaderIcon(aaListViewBasket, 0, SortOrder.Ascending);
 				}
 				else
@@ -3262,7 +3268,7 @@ namespace S7C_S7Editor
 
 		private void treeViewTab2_BeforeLabelEdit(object sender, System.Windows.Forms.NodeLabelEditEventArgs e)
 		{
-			if(e.Node == treeViewTab2.TopNode)
+			if(e.Node == treeViewTab2.Nodes[0])
 			{
 				e.CancelEdit = true;
 				treeViewTab2.LabelEdit = false;
