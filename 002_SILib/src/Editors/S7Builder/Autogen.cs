@@ -75,6 +75,8 @@ namespace S7C_S7Editor
 				return;
 			}
 
+			int start = Number(numStart);
+			int firstBit = Number(numBit);
 			m_Items = new ListViewItem[count];
 			m_ItemsName = new object[count];
 			for(int i = 0; i < count; i++)
@@ -82,11 +84,11 @@ namespace S7C_S7Editor
 				string reference;
 				if(cmbSize.SelectedIndex == 0)
 				{
-					int bit = Number(numStart) * 8 + Number(numBit) + i;
+					int bit = start * 8 + firstBit + i;
 					reference = prefix + (bit / 8) + "." + (bit % 8);
 				}
 				else
-					reference = prefix + (Number(numStart) + i * SIZE_BYTES[cmbSize.SelectedIndex]);
+					reference = prefix + (start + i * SIZE_BYTES[cmbSize.SelectedIndex]);
 
 				string name = reference.Replace(",", "_").Replace(".", "_");
 				m_Items[i] = new ListViewItem(name);
