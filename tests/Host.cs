@@ -111,10 +111,13 @@ namespace SIDirectEditors.Tests
 		{
 			node.EnsureVisible();
 			Application.DoEvents();
-			Raise(tree, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0));
+			MouseEventArgs click = new MouseEventArgs(MouseButtons.Right, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0);
+			Raise(tree, "OnMouseDown", click);
 			Raise(tree.ContextMenu, "OnPopup", EventArgs.Empty);
 			tree.ContextMenu.MenuItems.Cast<MenuItem>().Single(m => m.Text == entry).PerformClick();
 			Application.DoEvents();
+			// the button comes up after the menu, as the tree sees it on Mono
+			Raise(tree, "OnMouseUp", click);
 		}
 
 		/// <summary>Answers the modal dialogs as they come, in order: a DialogResult, a path typed into a file dialog,

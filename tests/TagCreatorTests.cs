@@ -133,6 +133,20 @@ namespace SIDirectEditors.Tests
 				Host.Menu(filters, Node(filters, "Name Filters", "?amp"), "Remove Filter");
 				Assert.Equal("Name Filters(*on)", Dump(filters.Nodes));
 				Assert.Equal("*on;", host.Value("NameFilters"));
+				Assert.Empty(Shown(host));
+
+				// a new filter left without a name, then another filter removed
+				Host.Menu(filters, Node(filters, "Name Filters"), "Add Filter");
+				Host.EditLabel(filters, "L*");
+				Choose(filters, "Name Filters", "*on");
+				Host.Menu(filters, Node(filters, "Name Filters"), "Add Filter");
+				Host.EditLabel(filters, "");
+				told = Host.Dialogs(DialogResult.OK);
+				Host.Menu(filters, Node(filters, "Name Filters", "L*"), "Remove Filter");
+				Application.DoEvents();
+				Assert.Empty(told);
+				Assert.Equal("*on;", host.Value("NameFilters"));
+				Assert.DoesNotContain("Lamp,Q4.1,", Shown(host));
 			}
 		}
 
@@ -220,6 +234,8 @@ namespace SIDirectEditors.Tests
 				asked = Host.Dialogs("No to All");
 				Host.Click(move);
 				Assert.Contains("Item <Motor_On> is modified in the PLC file!. Do you want to overwrite?", asked.Single());
+				// sorted by reference, descending: the rows are no longer in the order of their names
+				Host.Raise(basket, "OnColumnClick", new ColumnClickEventArgs(1));
 				Host.Dialogs("Yes", "No");
 				Host.Click(move);
 				Assert.Equal(new[] { "Motor_Off=<undefined>", "Motor_On=I0.0", "Speed=DB5,INT0" }, References(host));
@@ -228,7 +244,7 @@ namespace SIDirectEditors.Tests
 				Assert.Contains("Item <Motor_Off> is modified", asked.Single());
 				Assert.Equal(new[] { "Motor_Off=I0.1", "Motor_On=I0.0", "Speed=DB5,INT0" }, References(host));
 				Assert.Equal(new[] { "Motor_On", "Speed", "Motor_Off" }, host.List("SG1.ItemList"));
-				Assert.Equal(new[] { "Motor_Off,I0.1", "Motor_On,I0.0", "Speed,DB5,INT0" }, Host.Texts(basket));
+				Assert.Equal(new[] { "Motor_On,I0.0", "Speed,DB5,INT0", "Motor_Off,I0.1" }, Host.Texts(basket));
 			}
 		}
 

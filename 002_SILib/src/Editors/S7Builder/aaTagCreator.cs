@@ -1883,6 +1883,9 @@ namespace S7C_S7Editor
 					return;
 
 				TreeNode pNode = tNode.Parent;
+				// Select the root filter node before the filter goes, so that nothing shows or selects it afterwards.
+				if(treeViewTab2.SelectedNode == tNode || treeViewTab2.SelectedNode == null)
+					treeViewTab2.SelectedNode = pNode;
 				if(tagProvider != null)
 				{
 					try
@@ -2321,7 +2324,7 @@ namespace S7C_S7Editor
 									{
 										yesToAll = dlg.YesToAll;
 										m_ParentForm.SetData(RelativeAttr(ALIAS_DB), "ADD:" + items[i].Text + TOKEN_DELIMITER + items[i].SubItems[1].Text);
-										aaListViewBasket.Items[index].SubItems[1].Text = items[i].SubItems[1].Text;
+										aaListViewBasket.FindItemWithText(items[i].Text, false, 0, false).SubItems[1].Text = items[i].SubItems[1].Text;
 										SortedBasketList.Remove(items[i].Text);
 										SortedBasketList.Add(items[i].Text, items[i].SubItems[1].Text);
 										RefreshBasket();
@@ -2337,7 +2340,7 @@ namespace S7C_S7Editor
 									if(yesToAll)
 									{
 										m_ParentForm.SetData(RelativeAttr(ALIAS_DB), "ADD:" + items[i].Text + TOKEN_DELIMITER + items[i].SubItems[1].Text);
-										aaListViewBasket.Items[index].SubItems[1].Text = items[i].SubItems[1].Text;
+										aaListViewBasket.FindItemWithText(items[i].Text, false, 0, false).SubItems[1].Text = items[i].SubItems[1].Text;
 										SortedBasketList.Remove(items[i].Text);
 										SortedBasketList.Add(items[i].Text, items[i].SubItems[1].Text);
 										RefreshBasket();
