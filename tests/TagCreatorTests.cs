@@ -143,7 +143,6 @@ namespace SIDirectEditors.Tests
 				Host.EditLabel(filters, "");
 				told = Host.Dialogs(DialogResult.OK);
 				Host.Menu(filters, Node(filters, "Name Filters", "L*"), "Remove Filter");
-				Application.DoEvents();
 				Assert.Empty(told);
 				Assert.Equal("*on;", host.Value("NameFilters"));
 				Assert.DoesNotContain("Lamp,Q4.1,", Shown(host));
