@@ -17,6 +17,8 @@ namespace SIDirectEditors.Tests
 		public readonly aaObject Object;
 		public readonly Form Window;
 		public readonly aaBaseEditorForm Editor;
+		/// <summary>The dialog answerers of the test; none outlives it, even one whose dialog never came.</summary>
+		static readonly List<Timer> answerers = new List<Timer>();
 
 		public Host(string progId, string objectFile, bool readOnly = false)
 		{
@@ -129,6 +131,7 @@ namespace SIDirectEditors.Tests
 			Queue<object> queue = new Queue<object>(steps);
 			Form last = null;
 			Timer timer = new Timer { Interval = 50 };
+			answerers.Add(timer);
 			timer.Tick += delegate
 			{
 				Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
@@ -200,6 +203,8 @@ namespace SIDirectEditors.Tests
 
 		public void Dispose()
 		{
+			answerers.ForEach(t => t.Dispose());
+			answerers.Clear();
 			Window.Close();
 			Window.Dispose();
 		}
