@@ -162,13 +162,11 @@ namespace ArchestraEditorFramework
 			Columns.Add("Item Reference", 200);
 		}
 
-		/// <summary>Shows the items of the primitive, the first one selected.</summary>
+		/// <summary>Shows the items of the primitive.</summary>
 		public void SetPrimitive(string primitive)
 		{
 			m_Primitive = primitive;
 			Reload();
-			if (Items.Count > 0)
-				Items[0].Selected = true;
 		}
 
 		/// <summary>Shows the items that the object holds for the primitive.</summary>

@@ -576,7 +576,7 @@ namespace S7C_S7Editor
                     m_RemovePrimitiveButton.Enabled = b;
                     m_AddAttributeButton.Enabled = b;
                     m_ItemImportAttributeButton.Enabled = b;
-                    m_ItemExportAttributeButton.Enabled = (m_AttributeList.SelectedItems.Count > 0) ? true : false;
+                    m_ItemExportAttributeButton.Enabled = (m_AttributeList.Items.Count > 0) ? true : false;
                     m_RemoveAttributeButton.Enabled = (m_AttributeList.SelectedItems.Count > 0) ? true : false;
                 }
 

@@ -564,7 +564,7 @@ namespace S7C_S7Editor
 					m_AddAttributeButton.Enabled = (primitiveName != "<Default>");
 					m_RemoveAttributeButton.Enabled = (m_AttributeList.SelectedItems.Count > 0);
 					this.m_ItemImportAttributeButton.Enabled = bEnabled;
-					this.m_ItemExportAttributeButton.Enabled = (m_AttributeList.SelectedItems.Count > 0);
+					this.m_ItemExportAttributeButton.Enabled = (m_AttributeList.Items.Count > 0);
 				}
 
 				object readOnly = m_ParentForm.GetData(m_PrimitiveLock.Attribute,"valuereadonly");

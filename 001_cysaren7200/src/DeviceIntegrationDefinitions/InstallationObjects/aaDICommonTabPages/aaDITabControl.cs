@@ -622,7 +622,7 @@ namespace DeviceIntegration
 					this.m_AddAttributeButton.Enabled = enableRemovePrimitive;
 					this.m_ItemImportAttributeButton.Enabled = enableRemovePrimitive;
 					
-					this.m_ItemExportAttributeButton.Enabled = (m_AttributeList.SelectedItems.Count > 0);
+					this.m_ItemExportAttributeButton.Enabled = (m_AttributeList.Items.Count > 0);
 					this.m_RemoveAttributeButton.Enabled = (m_AttributeList.SelectedItems.Count > 0);
 				}
 				object dataRO = m_ParentForm.GetData(this.m_PrimitiveLock.Attribute, "valuereadonly");
