@@ -207,7 +207,7 @@ namespace DeviceIntegration
 
 		protected override void OnEditing(ArchestraEditorFramework.aaListView.EditingEventArgs e)
 		{
-			int attributeIndex = this.useSGAttributes ? e.Col - 2 : e.Col - 1;
+			int attributeIndex = this.useSGAttributes ? e.Col - 2 : e.Col;
 			bool editable = (e.Col > 0) && (attributeIndex < 0 || attributeIndex >= m_bSGColArray.Length || m_bSGColArray[attributeIndex]);
 			if (editable)
 			{
