@@ -108,6 +108,14 @@ namespace SIDirectEditors.Tests
 			Application.DoEvents();
 		}
 
+		/// <summary>Presses a key while the control has the focus.</summary>
+		public static void Key(Control control, Keys key)
+		{
+			Message down = Message.Create(control.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+			control.PreProcessMessage(ref down);
+			Application.DoEvents();
+		}
+
 		/// <summary>Right-clicks the node and chooses the entry of its context menu.</summary>
 		public static void Menu(TreeView tree, TreeNode node, string entry)
 		{

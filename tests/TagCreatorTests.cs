@@ -146,6 +146,17 @@ namespace SIDirectEditors.Tests
 				Assert.Empty(told);
 				Assert.Equal("*on;", host.Value("NameFilters"));
 				Assert.DoesNotContain("Lamp,Q4.1,", Shown(host));
+
+				// keys pressed in the Tag Creator: Enter ends the edit of a filter, and the window's shortcuts still work
+				bool saved = false;
+				host.Window.Menu = new MainMenu(new[] { new MenuItem("Save", delegate { saved = true; }, Shortcut.F9) });
+				Host.Menu(filters, Node(filters, "Name Filters"), "Add Filter");
+				TextBox label = filters.Controls.OfType<TextBox>().Single();
+				label.Text = "L*";
+				Host.Key(label, Keys.Return);
+				Assert.Equal("*on;L*;", host.Value("NameFilters"));
+				Host.Key(filters, Keys.F9);
+				Assert.True(saved);
 			}
 		}
 
@@ -173,6 +184,15 @@ namespace SIDirectEditors.Tests
 				Assert.Contains("Remove the selected block reads and their items?", asked.Single());
 				Assert.Equal(new[] { "BR2" }, host.List("BlockReadList"));
 				Assert.Null(host.Value("BR1.ItemList"));
+			}
+
+			// an object without scan groups still shows its block reads and block writes
+			string file = Path.GetTempFileName();
+			File.WriteAllLines(file, File.ReadAllLines(Host.Example("S7C_S7.txt")).Where(l => !l.StartsWith("ScanGroupList=")));
+			using (Host host = new Host(ProgId, file))
+			{
+				host.Page("Tag Creator");
+				Assert.Equal("DA Groups(Scan Group Block Read(BR1) Block Write(BW1))", Dump(host.Find<TreeView>("treeViewBasket").Nodes));
 			}
 		}
 

@@ -276,10 +276,12 @@ namespace ArchestraEditorFramework
 			return entry == null ? null : entry.Substring(item.Length + 1);
 		}
 
-		/// <summary>Moves the item's reference to the new name, or drops it when there is none.</summary>
+		/// <summary>Moves the item's reference, if it has one, to the new name, or drops it when there is no new name.</summary>
 		void MoveReference(string prim, string item, string newName)
 		{
 			string reference = Reference(prim, item);
+			if (reference == null)
+				return;
 			SetReference(prim, item, null);
 			if (newName != null)
 				SetReference(prim, newName, reference);

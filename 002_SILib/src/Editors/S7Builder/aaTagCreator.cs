@@ -210,7 +210,7 @@ namespace S7C_S7Editor
 					}
 				}
 			}
-			return false;
+			return base.ProcessCmdKey(ref msg, keyData);
 		}
 
 		public aaTagCreator()
@@ -2047,7 +2047,7 @@ namespace S7C_S7Editor
 					treeViewBasket.Nodes[0].Nodes.Add(sgTreeNode);
 
 					TreeNode tNode;
-					foreach(object sg in sgs)
+					foreach(object sg in sgs ?? new object[0])
 					{
 						string item = sg.ToString();
 						if(item != "")
@@ -2356,6 +2356,7 @@ namespace S7C_S7Editor
 							newItems.Add(items[i].Text, items[i].SubItems[1].Text);
 						}
 					}
+					dlg.Dispose();
 
 					if(newItems.Count > 0)
 					{
@@ -2408,7 +2409,7 @@ namespace S7C_S7Editor
 		{
 			try
 			{
-				if((m_ParentForm != null) && !m_ParentForm.ReadOnly && aaListViewBasket.SelectedItems.Count > 0)
+				if((m_ParentForm != null) && !m_ParentForm.ReadOnly && items.Length > 0)
 				{
 					Cursor.Current = Cursors.WaitCursor;
 					m_ParentForm.SetData(RelativeAttr(ITEM_REMOVE), "", alias);
@@ -2801,7 +2802,7 @@ namespace S7C_S7Editor
 					RemoveItemsFromBasket(items, names);
 				}
 
-				return true;
+				return aaListViewBasket.Items.Count == 0;
 			}
 			catch(Exception excep)
 			{
@@ -2977,8 +2978,8 @@ namespace S7C_S7Editor
 								SortedBasketList.Remove(e.Item.Text);
 								SortedBasketList.Add(e.NewText, e.Item.SubItems[1].Text);
 
-								e.Item.Text = e.NewText;
 								m_ParentForm.SetData(RelativeAttr(ALIAS_DB), "", "REN:" + e.Item.Text + TOKEN_DELIMITER + e.NewText);
+								e.Item.Text = e.NewText;
 
 								RefreshItems();
 								RefreshBasket();
