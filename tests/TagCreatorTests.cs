@@ -64,7 +64,7 @@ namespace SIDirectEditors.Tests
 			using (Host host = new Host(ProgId, "S7C_S7.txt"))
 			{
 				Import(host);
-				TreeView tags = host.Find<TreeView>("treeViewTab1");
+				TreeView tags = host.Find<TreeView>("treeViewS7Tags");
 				Assert.Equal("S7 Tags(I(BOOL) Q(BOOL) M(INT REAL) T(TIMER) C(COUNTER) DB(DB5))", Dump(tags.Nodes));
 				Choose(tags, "S7 Tags", "I", "BOOL");
 				Assert.Equal(new[] { "Motor_Off,I0.1,Motor stop switch", "Motor_On,I0.0,Motor switch" }, Shown(host));
@@ -73,7 +73,7 @@ namespace SIDirectEditors.Tests
 					"DB5_Speed,DB5,INT0,Actual speed", "DB5_Torque,DB5,REAL4,Actual torque" }, Shown(host));
 
 				host.Find<TabControl>("aaTabCtrlTagArea").SelectedIndex = 2;
-				TreeView types = host.Find<TreeView>("treeViewTab3");
+				TreeView types = host.Find<TreeView>("treeViewDataTypes");
 				Assert.Equal("Data Types(BOOL(I Q DB) INT(M DB) REAL(M DB) TIMER(T) COUNTER(C) BYTE(DB))", Dump(types.Nodes));
 				Choose(types, "Data Types", "REAL", "M");
 				Assert.Equal(new[] { "Setpoint,MD12,Level setpoint" }, Shown(host));
@@ -86,7 +86,7 @@ namespace SIDirectEditors.Tests
 			using (Host host = new Host(ProgId, "S7C_S7.txt"))
 			{
 				Import(host, "German");
-				Assert.Equal("S7 Tags(M(INT REAL) T(TIMER) DB(DB5))", Dump(host.Find<TreeView>("treeViewTab1").Nodes));
+				Assert.Equal("S7 Tags(M(INT REAL) T(TIMER) DB(DB5))", Dump(host.Find<TreeView>("treeViewS7Tags").Nodes));
 			}
 		}
 
@@ -100,7 +100,7 @@ namespace SIDirectEditors.Tests
 				List<string> told = Host.Dialogs(DialogResult.OK);
 				Host.Click(host.Find<aaButton>("aaBtnItemImport"));
 				Assert.Contains("The symbol table '/nonexistent/symbols.sdf' cannot be read", told.Single());
-				Assert.Equal("S7 Tags", Dump(host.Find<TreeView>("treeViewTab1").Nodes));
+				Assert.Equal("S7 Tags", Dump(host.Find<TreeView>("treeViewS7Tags").Nodes));
 			}
 		}
 
@@ -111,7 +111,7 @@ namespace SIDirectEditors.Tests
 			{
 				Import(host);
 				host.Find<TabControl>("aaTabCtrlTagArea").SelectedIndex = 1;
-				TreeView filters = host.Find<TreeView>("treeViewTab2");
+				TreeView filters = host.Find<TreeView>("treeViewNameFilters");
 				Assert.Equal("Name Filters(Motor*)", Dump(filters.Nodes));
 				Choose(filters, "Name Filters", "Motor*");
 				Assert.Equal(3, Shown(host).Length);
@@ -203,7 +203,7 @@ namespace SIDirectEditors.Tests
 			{
 				Import(host);
 				ListView basket = Basket(host, "Block Write", "BW1");
-				TreeView tags = host.Find<TreeView>("treeViewTab1");
+				TreeView tags = host.Find<TreeView>("treeViewS7Tags");
 				Choose(tags, "S7 Tags", "Q", "BOOL");
 				ListView area = host.Find<ListView>("aaListViewItemArea");
 				area.Items.Cast<ListViewItem>().Single(i => i.Text == "Lamp").Selected = true;
@@ -241,7 +241,7 @@ namespace SIDirectEditors.Tests
 			{
 				Import(host);
 				ListView basket = Basket(host, "Scan Group", "SG1");
-				Choose(host.Find<TreeView>("treeViewTab1"), "S7 Tags", "I", "BOOL");
+				Choose(host.Find<TreeView>("treeViewS7Tags"), "S7 Tags", "I", "BOOL");
 				foreach (ListViewItem item in host.Find<ListView>("aaListViewItemArea").Items)
 					item.Selected = true;
 				aaButton move = host.Find<aaButton>("m_BtnMoveItems");

@@ -104,9 +104,9 @@ namespace S7C_S7Editor
 		private aaListViewEx2 aaListViewBasket;
 		private ColumnHeader ch2ItemName;
 		private ColumnHeader ch2ItemRef;
-		private TreeView treeViewTab1;
-		private TreeView treeViewTab2;
-		private TreeView treeViewTab3;
+		private TreeView treeViewS7Tags;
+		private TreeView treeViewNameFilters;
+		private TreeView treeViewDataTypes;
 		private OpenFileDialog openFileDialog1;
 		private IContainer components;
 		internal aaButton m_BtnRemoveDeviceGroup;
@@ -181,7 +181,7 @@ namespace S7C_S7Editor
 		protected override bool ProcessCmdKey(ref Message msg,
 						Keys keyData)
 		{
-			System.Windows.Forms.TreeNode tNode = treeViewTab2.SelectedNode;
+			System.Windows.Forms.TreeNode tNode = treeViewNameFilters.SelectedNode;
 			if(tNode != null && tNode.IsEditing)
 			{
 				if(keyData == Keys.Escape)
@@ -294,12 +294,12 @@ namespace S7C_S7Editor
 			this.aaGrpBoxTagArea = new ArchestraEditorFramework.aaGroupBox();
 			this.aaTabCtrlTagArea = new ArchestraEditorFramework.aaTabControl();
 			this.tabPageS7Tag = new System.Windows.Forms.TabPage();
-			this.treeViewTab1 = new System.Windows.Forms.TreeView();
+			this.treeViewS7Tags = new System.Windows.Forms.TreeView();
 			this.contextMenuItemList = new System.Windows.Forms.ContextMenu();
 			this.tabPageName = new System.Windows.Forms.TabPage();
-			this.treeViewTab2 = new System.Windows.Forms.TreeView();
+			this.treeViewNameFilters = new System.Windows.Forms.TreeView();
 			this.tabPageDataType = new System.Windows.Forms.TabPage();
-			this.treeViewTab3 = new System.Windows.Forms.TreeView();
+			this.treeViewDataTypes = new System.Windows.Forms.TreeView();
 			this.splitterH_2 = new System.Windows.Forms.Splitter();
 			this.itemListHeaderPanel = new System.Windows.Forms.Panel();
 			this.panel1 = new System.Windows.Forms.Panel();
@@ -707,30 +707,30 @@ namespace S7C_S7Editor
 			// 
 			// tabPageS7Tag
 			// 
-			this.tabPageS7Tag.Controls.Add(this.treeViewTab1);
+			this.tabPageS7Tag.Controls.Add(this.treeViewS7Tags);
 			this.tabPageS7Tag.Location = new System.Drawing.Point(4, 22);
 			this.tabPageS7Tag.Name = "tabPageS7Tag";
 			this.tabPageS7Tag.Size = new System.Drawing.Size(146, 245);
 			this.tabPageS7Tag.TabIndex = 0;
 			this.tabPageS7Tag.Text = "S7Tag";
 			// 
-			// treeViewTab1
+			// treeViewS7Tags
 			// 
-			this.treeViewTab1.ContextMenu = this.contextMenuItemList;
-			this.treeViewTab1.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.treeViewTab1.HideSelection = false;
-			this.treeViewTab1.ImageIndex = -1;
-			this.treeViewTab1.Location = new System.Drawing.Point(0, 0);
-			this.treeViewTab1.Name = "treeViewTab1";
-			this.treeViewTab1.Nodes.AddRange(new System.Windows.Forms.TreeNode[] {
+			this.treeViewS7Tags.ContextMenu = this.contextMenuItemList;
+			this.treeViewS7Tags.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.treeViewS7Tags.HideSelection = false;
+			this.treeViewS7Tags.ImageIndex = -1;
+			this.treeViewS7Tags.Location = new System.Drawing.Point(0, 0);
+			this.treeViewS7Tags.Name = "treeViewS7Tags";
+			this.treeViewS7Tags.Nodes.AddRange(new System.Windows.Forms.TreeNode[] {
             new System.Windows.Forms.TreeNode("S7 Tags")});
-			this.treeViewTab1.SelectedImageIndex = -1;
-			this.treeViewTab1.Size = new System.Drawing.Size(146, 245);
-			this.treeViewTab1.TabIndex = 10;
-			this.treeViewTab1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.treeViewTab1_MouseDown);
-			this.treeViewTab1.Click += new System.EventHandler(this.aaListViewItemArea_ItemActivate);
-			this.treeViewTab1.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeViewTab1_AfterSelect);
-			this.treeViewTab1.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.treeViewTab1_ItemDrag);
+			this.treeViewS7Tags.SelectedImageIndex = -1;
+			this.treeViewS7Tags.Size = new System.Drawing.Size(146, 245);
+			this.treeViewS7Tags.TabIndex = 10;
+			this.treeViewS7Tags.MouseDown += new System.Windows.Forms.MouseEventHandler(this.treeViewS7Tags_MouseDown);
+			this.treeViewS7Tags.Click += new System.EventHandler(this.aaListViewItemArea_ItemActivate);
+			this.treeViewS7Tags.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeViewS7Tags_AfterSelect);
+			this.treeViewS7Tags.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.treeViewS7Tags_ItemDrag);
 			// 
 			// contextMenuItemList
 			// 
@@ -738,57 +738,57 @@ namespace S7C_S7Editor
 			// 
 			// tabPageName
 			// 
-			this.tabPageName.Controls.Add(this.treeViewTab2);
+			this.tabPageName.Controls.Add(this.treeViewNameFilters);
 			this.tabPageName.Location = new System.Drawing.Point(4, 22);
 			this.tabPageName.Name = "tabPageName";
 			this.tabPageName.Size = new System.Drawing.Size(146, 245);
 			this.tabPageName.TabIndex = 1;
 			this.tabPageName.Text = "Name";
 			// 
-			// treeViewTab2
+			// treeViewNameFilters
 			// 
-			this.treeViewTab2.ContextMenu = this.contextMenuItemList;
-			this.treeViewTab2.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.treeViewTab2.HideSelection = false;
-			this.treeViewTab2.ImageIndex = -1;
-			this.treeViewTab2.Location = new System.Drawing.Point(0, 0);
-			this.treeViewTab2.Name = "treeViewTab2";
-			this.treeViewTab2.Nodes.AddRange(new System.Windows.Forms.TreeNode[] {
+			this.treeViewNameFilters.ContextMenu = this.contextMenuItemList;
+			this.treeViewNameFilters.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.treeViewNameFilters.HideSelection = false;
+			this.treeViewNameFilters.ImageIndex = -1;
+			this.treeViewNameFilters.Location = new System.Drawing.Point(0, 0);
+			this.treeViewNameFilters.Name = "treeViewNameFilters";
+			this.treeViewNameFilters.Nodes.AddRange(new System.Windows.Forms.TreeNode[] {
             new System.Windows.Forms.TreeNode("Name Filters")});
-			this.treeViewTab2.SelectedImageIndex = -1;
-			this.treeViewTab2.Size = new System.Drawing.Size(146, 245);
-			this.treeViewTab2.TabIndex = 0;
-			this.treeViewTab2.MouseDown += new System.Windows.Forms.MouseEventHandler(this.treeViewTab2_MouseDown);
-			this.treeViewTab2.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeViewTab2_AfterSelect);
-			this.treeViewTab2.AfterLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.treeViewTab2_AfterLabelEdit);
-			this.treeViewTab2.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.treeViewTab2_ItemDrag);
-			this.treeViewTab2.BeforeLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.treeViewTab2_BeforeLabelEdit);
+			this.treeViewNameFilters.SelectedImageIndex = -1;
+			this.treeViewNameFilters.Size = new System.Drawing.Size(146, 245);
+			this.treeViewNameFilters.TabIndex = 0;
+			this.treeViewNameFilters.MouseDown += new System.Windows.Forms.MouseEventHandler(this.treeViewNameFilters_MouseDown);
+			this.treeViewNameFilters.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeViewNameFilters_AfterSelect);
+			this.treeViewNameFilters.AfterLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.treeViewNameFilters_AfterLabelEdit);
+			this.treeViewNameFilters.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.treeViewNameFilters_ItemDrag);
+			this.treeViewNameFilters.BeforeLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.treeViewNameFilters_BeforeLabelEdit);
 			// 
 			// tabPageDataType
 			// 
-			this.tabPageDataType.Controls.Add(this.treeViewTab3);
+			this.tabPageDataType.Controls.Add(this.treeViewDataTypes);
 			this.tabPageDataType.Location = new System.Drawing.Point(4, 22);
 			this.tabPageDataType.Name = "tabPageDataType";
 			this.tabPageDataType.Size = new System.Drawing.Size(146, 245);
 			this.tabPageDataType.TabIndex = 2;
 			this.tabPageDataType.Text = "Data Type";
 			// 
-			// treeViewTab3
+			// treeViewDataTypes
 			// 
-			this.treeViewTab3.ContextMenu = this.contextMenuItemList;
-			this.treeViewTab3.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.treeViewTab3.HideSelection = false;
-			this.treeViewTab3.ImageIndex = -1;
-			this.treeViewTab3.Location = new System.Drawing.Point(0, 0);
-			this.treeViewTab3.Name = "treeViewTab3";
-			this.treeViewTab3.Nodes.AddRange(new System.Windows.Forms.TreeNode[] {
+			this.treeViewDataTypes.ContextMenu = this.contextMenuItemList;
+			this.treeViewDataTypes.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.treeViewDataTypes.HideSelection = false;
+			this.treeViewDataTypes.ImageIndex = -1;
+			this.treeViewDataTypes.Location = new System.Drawing.Point(0, 0);
+			this.treeViewDataTypes.Name = "treeViewDataTypes";
+			this.treeViewDataTypes.Nodes.AddRange(new System.Windows.Forms.TreeNode[] {
             new System.Windows.Forms.TreeNode("Data Types")});
-			this.treeViewTab3.SelectedImageIndex = -1;
-			this.treeViewTab3.Size = new System.Drawing.Size(146, 245);
-			this.treeViewTab3.TabIndex = 0;
-			this.treeViewTab3.MouseDown += new System.Windows.Forms.MouseEventHandler(this.treeViewTab3_MouseDown);
-			this.treeViewTab3.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeViewTab3_AfterSelect);
-			this.treeViewTab3.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.treeViewTab3_ItemDrag);
+			this.treeViewDataTypes.SelectedImageIndex = -1;
+			this.treeViewDataTypes.Size = new System.Drawing.Size(146, 245);
+			this.treeViewDataTypes.TabIndex = 0;
+			this.treeViewDataTypes.MouseDown += new System.Windows.Forms.MouseEventHandler(this.treeViewDataTypes_MouseDown);
+			this.treeViewDataTypes.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeViewDataTypes_AfterSelect);
+			this.treeViewDataTypes.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.treeViewDataTypes_ItemDrag);
 			// 
 			// splitterH_2
 			// 
@@ -1267,14 +1267,14 @@ namespace S7C_S7Editor
 			{
 				tagProvider.UnInitialize();
 
-				if(treeViewTab1.TopNode != null)
-					treeViewTab1.Nodes[0].Nodes.Clear();
-				if(treeViewTab2.TopNode != null)
-					treeViewTab2.Nodes[0].Nodes.Clear();
-				if(treeViewTab3.TopNode != null)
+				if(treeViewS7Tags.TopNode != null)
+					treeViewS7Tags.Nodes[0].Nodes.Clear();
+				if(treeViewNameFilters.TopNode != null)
+					treeViewNameFilters.Nodes[0].Nodes.Clear();
+				if(treeViewDataTypes.TopNode != null)
 				{
-					treeViewTab3.Nodes[0].Collapse();
-					treeViewTab3.Nodes[0].Nodes.Clear();
+					treeViewDataTypes.Nodes[0].Collapse();
+					treeViewDataTypes.Nodes[0].Nodes.Clear();
 				}
 
 				tagProvider = null;
@@ -1352,24 +1352,24 @@ namespace S7C_S7Editor
 		private void InitBrowserUI()
 		{
 			if(aaTabCtrlTagArea.SelectedTab == tabPageS7Tag)
-				PopulateTreeViewTab1();
+				PopulateTreeViewS7Tags();
 			else if(aaTabCtrlTagArea.SelectedTab == tabPageName)
-				PopulateTreeViewTab2();
+				PopulateTreeViewNameFilters();
 			else
-				PopulateTreeViewTab3();
+				PopulateTreeViewDataTypes();
 		}
 
-		private void PopulateTreeViewTab1()
+		private void PopulateTreeViewS7Tags()
 		{
 			if(tagProvider == null)
 				return;
 
-			if(treeViewTab1.Nodes[0].Nodes.Count > 0)
+			if(treeViewS7Tags.Nodes[0].Nodes.Count > 0)
 			{
 				// Retrieve the selected node and populate the list view
-				if(treeViewTab1.SelectedNode != null && treeViewTab1.SelectedNode.Tag != null)
+				if(treeViewS7Tags.SelectedNode != null && treeViewS7Tags.SelectedNode.Tag != null)
 				{
-					PopulateItems((int)treeViewTab1.SelectedNode.Tag);
+					PopulateItems((int)treeViewS7Tags.SelectedNode.Tag);
 				}
 				else
 				{
@@ -1399,11 +1399,11 @@ namespace S7C_S7Editor
 					{
 						TreeNode item = new TreeNode(tv.get_Column(j));
 						item.Tag = (int)nodes.GetValue(i-1);
-						treeViewTab1.Nodes[0].Nodes.Add(item);
+						treeViewS7Tags.Nodes[0].Nodes.Add(item);
 					}
 				}
 
-				foreach(TreeNode topNode in treeViewTab1.Nodes[0].Nodes)
+				foreach(TreeNode topNode in treeViewS7Tags.Nodes[0].Nodes)
 				{
 					Array bnodes = (Array)tagProvider.GetNodesHandles((int)topNode.Tag);
 					tvcol = (ITagColl)tagProvider.GetNodesProperty(bnodes);
@@ -1419,7 +1419,7 @@ namespace S7C_S7Editor
 					}
 				}
 
-				treeViewTab1.Nodes[0].Expand();
+				treeViewS7Tags.Nodes[0].Expand();
 			}
 			catch(System.Runtime.InteropServices.COMException comExcep)
 			{
@@ -1435,9 +1435,9 @@ namespace S7C_S7Editor
 			}
 		}
 
-		public void LoadTreeViewTab2Nodes(string NameFilter)
+		public void LoadTreeViewNameFiltersNodes(string NameFilter)
 		{
-			if(treeViewTab2.TopNode == null)
+			if(treeViewNameFilters.TopNode == null)
 				return;
 
 			char[] delimiter = new char[]{Convert.ToChar(';')};
@@ -1448,32 +1448,32 @@ namespace S7C_S7Editor
 				if(item != "")
 				{
 					TreeNode tNode = new TreeNode(item);
-					treeViewTab2.Nodes[0].Nodes.Add(tNode);
-					treeViewTab2.Nodes[0].Expand();
+					treeViewNameFilters.Nodes[0].Nodes.Add(tNode);
+					treeViewNameFilters.Nodes[0].Expand();
 				}
 			}
 		}
 
-		private void PopulateTreeViewTab2()
+		private void PopulateTreeViewNameFilters()
 		{
 			if(tagProvider == null)
 				return;
 
-			if(treeViewTab2.Nodes[0].Nodes.Count == 0)
+			if(treeViewNameFilters.Nodes[0].Nodes.Count == 0)
 			{
 				string NameFilter = Convert.ToString(m_ParentForm.GetData("NameFilters"));
-				LoadTreeViewTab2Nodes(NameFilter);
+				LoadTreeViewNameFiltersNodes(NameFilter);
 			}
 
-			if(treeViewTab2.Nodes[0].Nodes.Count > 0)
+			if(treeViewNameFilters.Nodes[0].Nodes.Count > 0)
 			{
 				// Retrieve the selected node and popluate the list view
-				if(treeViewTab2.SelectedNode != null)
+				if(treeViewNameFilters.SelectedNode != null)
 				{
-					if(treeViewTab2.SelectedNode.Tag == null && tagProvider != null)
-						treeViewTab2.SelectedNode.Tag = (int)tagProvider.AddNode(treeViewTab2.SelectedNode.Text);
+					if(treeViewNameFilters.SelectedNode.Tag == null && tagProvider != null)
+						treeViewNameFilters.SelectedNode.Tag = (int)tagProvider.AddNode(treeViewNameFilters.SelectedNode.Text);
 
-					PopulateItems((int)treeViewTab2.SelectedNode.Tag);
+					PopulateItems((int)treeViewNameFilters.SelectedNode.Tag);
 				}
 				else
 				{
@@ -1503,11 +1503,11 @@ namespace S7C_S7Editor
 					{
 						TreeNode item = new TreeNode(tv.get_Column(j));
 						item.Tag = (int)nodes.GetValue(i-1);
-						treeViewTab2.Nodes[0].Nodes.Add(item);
+						treeViewNameFilters.Nodes[0].Nodes.Add(item);
 					}
 				}
 
-				foreach(TreeNode topNode in treeViewTab2.Nodes[0].Nodes)
+				foreach(TreeNode topNode in treeViewNameFilters.Nodes[0].Nodes)
 				{
 					Array bnodes = (Array)tagProvider.GetNodesHandles((int)topNode.Tag);
 					tvcol = (ITagColl)tagProvider.GetNodesProperty(bnodes);
@@ -1523,7 +1523,7 @@ namespace S7C_S7Editor
 					}
 				}
 
-				treeViewTab2.Nodes[0].Expand();
+				treeViewNameFilters.Nodes[0].Expand();
 			}
 			catch(System.Runtime.InteropServices.COMException comExcep)
 			{
@@ -1539,17 +1539,17 @@ namespace S7C_S7Editor
 			}
 		}
 
-		private void PopulateTreeViewTab3()
+		private void PopulateTreeViewDataTypes()
 		{
 			if(tagProvider == null)
 				return;
 
-			if(treeViewTab3.Nodes[0].Nodes.Count > 0)
+			if(treeViewDataTypes.Nodes[0].Nodes.Count > 0)
 			{
 				// Retrieve the selected node and populate the list view
-				if(treeViewTab3.SelectedNode != null && treeViewTab3.SelectedNode.Tag != null)
+				if(treeViewDataTypes.SelectedNode != null && treeViewDataTypes.SelectedNode.Tag != null)
 				{
-					PopulateItems((int)treeViewTab3.SelectedNode.Tag);
+					PopulateItems((int)treeViewDataTypes.SelectedNode.Tag);
 				}
 				else
 				{
@@ -1579,11 +1579,11 @@ namespace S7C_S7Editor
 					{
 						TreeNode item = new TreeNode(tv.get_Column(j));
 						item.Tag = (int)nodes.GetValue(i-1);
-						treeViewTab3.Nodes[0].Nodes.Add(item);
+						treeViewDataTypes.Nodes[0].Nodes.Add(item);
 					}
 				}
 
-				foreach(TreeNode topNode in treeViewTab3.Nodes[0].Nodes)
+				foreach(TreeNode topNode in treeViewDataTypes.Nodes[0].Nodes)
 				{
 					Array bnodes = (Array)tagProvider.GetNodesHandles((int)topNode.Tag);
 					tvcol = (ITagColl)tagProvider.GetNodesProperty(bnodes);
@@ -1599,7 +1599,7 @@ namespace S7C_S7Editor
 					}
 				}
 
-				treeViewTab3.Nodes[0].Expand();
+				treeViewDataTypes.Nodes[0].Expand();
 			}
 			catch(System.Runtime.InteropServices.COMException comExcep)
 			{
@@ -1615,7 +1615,7 @@ namespace S7C_S7Editor
 			}
 		}
 
-		private void treeViewTab1_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
+		private void treeViewS7Tags_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
 		{
 			if(e.Node.Text == "S7 Tags")
 			{
@@ -1633,7 +1633,7 @@ namespace S7C_S7Editor
 			}
 		}
 
-		private void treeViewTab2_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
+		private void treeViewNameFilters_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
 		{
 			if(e.Node.Text == "Name Filters")
 			{
@@ -1655,7 +1655,7 @@ namespace S7C_S7Editor
 			}
 		}
 
-		private void treeViewTab3_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
+		private void treeViewDataTypes_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
 		{
 			if(e.Node.Text == "Data Types")
 			{
@@ -1767,29 +1767,29 @@ namespace S7C_S7Editor
 			aaListViewItemArea.Refresh();
 		}
 
-		private void treeViewTab1_ItemDrag(object sender, System.Windows.Forms.ItemDragEventArgs e)
+		private void treeViewS7Tags_ItemDrag(object sender, System.Windows.Forms.ItemDragEventArgs e)
 		{
-			if(m_ParentForm == null || treeViewTab1.SelectedNode == null)
+			if(m_ParentForm == null || treeViewS7Tags.SelectedNode == null)
 				return;
 
-			if(treeViewTab1.SelectedNode.Level == 0 ||
-				treeViewTab1.SelectedNode.Level == 1)
-				return;
-
-			DoDragItems((System.Windows.Forms.TreeNode)e.Item);
-		}
-
-		private void treeViewTab2_ItemDrag(object sender, System.Windows.Forms.ItemDragEventArgs e)
-		{
-			if(m_ParentForm == null || treeViewTab2.SelectedNode == null)
+			if(treeViewS7Tags.SelectedNode.Level == 0 ||
+				treeViewS7Tags.SelectedNode.Level == 1)
 				return;
 
 			DoDragItems((System.Windows.Forms.TreeNode)e.Item);
 		}
 
-		private void treeViewTab3_ItemDrag(object sender, System.Windows.Forms.ItemDragEventArgs e)
+		private void treeViewNameFilters_ItemDrag(object sender, System.Windows.Forms.ItemDragEventArgs e)
 		{
-			if(m_ParentForm == null || treeViewTab3.SelectedNode == null)
+			if(m_ParentForm == null || treeViewNameFilters.SelectedNode == null)
+				return;
+
+			DoDragItems((System.Windows.Forms.TreeNode)e.Item);
+		}
+
+		private void treeViewDataTypes_ItemDrag(object sender, System.Windows.Forms.ItemDragEventArgs e)
+		{
+			if(m_ParentForm == null || treeViewDataTypes.SelectedNode == null)
 				return;
 
 			DoDragItems((System.Windows.Forms.TreeNode)e.Item);
@@ -1806,8 +1806,8 @@ namespace S7C_S7Editor
 			TreeNode childNode = new TreeNode("");
 			tNode.Nodes.Add(childNode);
 
-			treeViewTab2.SelectedNode = childNode;
-			treeViewTab2.LabelEdit = true;
+			treeViewNameFilters.SelectedNode = childNode;
+			treeViewNameFilters.LabelEdit = true;
 			if(!childNode.IsEditing)
 				childNode.BeginEdit();
 		}
@@ -1868,7 +1868,7 @@ namespace S7C_S7Editor
 			TreeNode tNode = CurrentTreeNode;
 			if(tNode != null)
 			{
-				treeViewTab2.LabelEdit = true;
+				treeViewNameFilters.LabelEdit = true;
 				tNode.BeginEdit();
 			}
 		}
@@ -1884,8 +1884,8 @@ namespace S7C_S7Editor
 
 				TreeNode pNode = tNode.Parent;
 				// Select the root filter node before the filter goes, so that nothing shows or selects it afterwards.
-				if(treeViewTab2.SelectedNode == tNode || treeViewTab2.SelectedNode == null)
-					treeViewTab2.SelectedNode = pNode;
+				if(treeViewNameFilters.SelectedNode == tNode || treeViewNameFilters.SelectedNode == null)
+					treeViewNameFilters.SelectedNode = pNode;
 				if(tagProvider != null)
 				{
 					try
@@ -1903,7 +1903,7 @@ namespace S7C_S7Editor
 					filters += fNode.Text + ";";
 				m_ParentForm.SetData("NameFilters", filters);
 
-				if(treeViewTab2.SelectedNode == tNode)
+				if(treeViewNameFilters.SelectedNode == tNode)
 				{
 					aaListViewItemArea.Items.Clear();
 					SortedItemAreaList.Clear();
@@ -1919,7 +1919,7 @@ namespace S7C_S7Editor
 			RefreshButtons("");
 		}
 
-		private void treeViewTab2_AfterLabelEdit(object sender, System.Windows.Forms.NodeLabelEditEventArgs e)
+		private void treeViewNameFilters_AfterLabelEdit(object sender, System.Windows.Forms.NodeLabelEditEventArgs e)
 		{
 			TreeNode pNode = e.Node.Parent;
 			if(e.Label == null || (e.Label != null && e.Label.Trim() == ""))
@@ -1928,7 +1928,7 @@ namespace S7C_S7Editor
 				{
 					e.CancelEdit = true;
 					e.Node.Remove();
-					treeViewTab2.LabelEdit = false;
+					treeViewNameFilters.LabelEdit = false;
 					return;
 				}
 			}
@@ -1945,7 +1945,7 @@ namespace S7C_S7Editor
 			}
 
 			e.Node.EndEdit(false);
-			treeViewTab2.LabelEdit = false;
+			treeViewNameFilters.LabelEdit = false;
 
 			if(e.Label == null)
 				return;
@@ -1959,7 +1959,7 @@ namespace S7C_S7Editor
 			}
 
 			string filters = "";
-			foreach(TreeNode tNode in treeViewTab2.Nodes[0].Nodes)
+			foreach(TreeNode tNode in treeViewNameFilters.Nodes[0].Nodes)
 			{
 				if(tNode == e.Node)
 					filters += e.Label + ";";
@@ -3160,12 +3160,12 @@ namespace S7C_S7Editor
 		{
 			contextMenuItemList.MenuItems.Clear();
 
-			if(!treeViewTab1.Visible &&
-				!treeViewTab2.Visible &&
-				!treeViewTab3.Visible)
+			if(!treeViewS7Tags.Visible &&
+				!treeViewNameFilters.Visible &&
+				!treeViewDataTypes.Visible)
 				return;
 
-			if(treeViewTab2.Visible && CurrentTreeNode != null)
+			if(treeViewNameFilters.Visible && CurrentTreeNode != null)
 			{
 				contextMenuItemList.MenuItems.Add("Add Filter", new EventHandler(AddFilter));
 
@@ -3270,32 +3270,32 @@ namespace S7C_S7Editor
 			aaBtnItemImport.Enabled = (aaTxtBoxS7Symbol.Text.Trim() != "");
 		}
 
-		private void treeViewTab2_BeforeLabelEdit(object sender, System.Windows.Forms.NodeLabelEditEventArgs e)
+		private void treeViewNameFilters_BeforeLabelEdit(object sender, System.Windows.Forms.NodeLabelEditEventArgs e)
 		{
-			if(e.Node == treeViewTab2.Nodes[0])
+			if(e.Node == treeViewNameFilters.Nodes[0])
 			{
 				e.CancelEdit = true;
-				treeViewTab2.LabelEdit = false;
+				treeViewNameFilters.LabelEdit = false;
 			}
-			treeViewTab2.SelectedNode = e.Node;
+			treeViewNameFilters.SelectedNode = e.Node;
 		}
 
-		private void treeViewTab1_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+		private void treeViewS7Tags_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			if(e.Button == MouseButtons.Right)
-				CurrentTreeNode = treeViewTab1.GetNodeAt(e.X, e.Y);
+				CurrentTreeNode = treeViewS7Tags.GetNodeAt(e.X, e.Y);
 		}
 
-		private void treeViewTab2_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+		private void treeViewNameFilters_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			if(e.Button == MouseButtons.Right)
-				CurrentTreeNode = treeViewTab2.GetNodeAt(e.X, e.Y);
+				CurrentTreeNode = treeViewNameFilters.GetNodeAt(e.X, e.Y);
 		}
 
-		private void treeViewTab3_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+		private void treeViewDataTypes_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			if(e.Button == MouseButtons.Right)
-				CurrentTreeNode = treeViewTab3.GetNodeAt(e.X, e.Y);
+				CurrentTreeNode = treeViewDataTypes.GetNodeAt(e.X, e.Y);
 		}
 	}
 }
