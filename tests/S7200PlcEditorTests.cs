@@ -12,7 +12,7 @@ namespace SIDirectEditors.Tests
 	public class S7200PlcEditorTests
 	{
 		const string ProgId = "ArchestrA.S7C_S7_200.3";
-		static readonly string[] TsapLists = { "aaLTSAPFrontList", "aaLTSAPBackList", "aaConnectionResourceList", "aaConnectionResourceList2" };
+		static readonly string[] TsapLists = { "aaLTSAPFrontList", "aaLTSAPBackList", "aaConnectionResourceList", "aaTSAPRackSlotList" };
 
 		static string Tsap(Host host)
 		{

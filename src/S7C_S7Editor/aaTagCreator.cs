@@ -1985,17 +1985,17 @@ namespace S7C_S7Editor
 		private void aaListViewItemArea_ItemDrag(object sender, System.Windows.Forms.ItemDragEventArgs e)
 		{
 			ListViewItem item = (ListViewItem)e.Item;
-			ListViewItem schedulerItem = null;
+			ListViewItem dragItem = null;
 			ListViewItem[] items;
 			int count = 0;
 
 			items = new ListViewItem[aaListViewItemArea.SelectedItems.Count];
 			foreach(ListViewItem ai in aaListViewItemArea.SelectedItems)
 			{
-				schedulerItem = new ListViewItem(ai.Text);
-				schedulerItem.SubItems.Add(ai.SubItems[1].Text);
+				dragItem = new ListViewItem(ai.Text);
+				dragItem.SubItems.Add(ai.SubItems[1].Text);
 
-				items[count] = schedulerItem;
+				items[count] = dragItem;
 				count++;
 			}
 			{
@@ -2313,9 +2313,9 @@ namespace S7C_S7Editor
 						if(SortedBasketList.Contains(items[i].Text))
 						{
 							int index = SortedBasketList.IndexOfKey(items[i].Text);
-							string existingTopic = (string)SortedBasketList.GetByIndex(index);
+							string existingReference = (string)SortedBasketList.GetByIndex(index);
 
-							if(existingTopic != items[i].SubItems[1].Text && m_ParentForm != null)
+							if(existingReference != items[i].SubItems[1].Text && m_ParentForm != null)
 							{
 								if(!yesToAll && !noToAll)
 								{

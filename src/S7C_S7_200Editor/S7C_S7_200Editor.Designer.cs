@@ -15,7 +15,7 @@ namespace S7C_S7_200Editor
         private ArchestraEditorFramework.aaSecurityClassificationIcon aaS7C_S7_200IOHierarchy1ConnectionHeartbeatPeriodSecurityClass;
         private ArchestraEditorFramework.aaLockIcon aaS7C_S7_200IOHierarchy1ConnectionHeartbeatPeriodLock;
         private ArchestraEditorFramework.aaComboBox aaConnectionResourceList;
-        private ArchestraEditorFramework.aaComboBox aaConnectionResourceList2;
+        private ArchestraEditorFramework.aaComboBox aaTSAPRackSlotList;
         private ArchestraEditorFramework.aaLabel aaConnectionTimeoutPrompt;
         private ArchestraEditorFramework.aaCustomUpDown aaConnectionTimeout;
         private ArchestraEditorFramework.aaLockIcon aaConnectionTimeoutLock;
@@ -78,7 +78,7 @@ namespace S7C_S7_200Editor
             this.aaLTSAPBackList = new ArchestraEditorFramework.aaComboBox();
             this.aaGroupBoxRemoteTSAP = new ArchestraEditorFramework.aaGroupBox();
             this.TSAPRackSlotLockIcon = new ArchestraEditorFramework.aaLockIcon();
-            this.aaConnectionResourceList2 = new ArchestraEditorFramework.aaComboBox();
+            this.aaTSAPRackSlotList = new ArchestraEditorFramework.aaComboBox();
             this.aaLockIconConnectionResource = new ArchestraEditorFramework.aaLockIcon();
             this.aaTextBoxRemoteTSAP = new ArchestraEditorFramework.aaTextBox();
             this.aaConnectionResourceList = new ArchestraEditorFramework.aaComboBox();
@@ -414,7 +414,7 @@ namespace S7C_S7_200Editor
             // 
             this.aaGroupBoxRemoteTSAP.Attribute = null;
             this.aaGroupBoxRemoteTSAP.Controls.Add(this.TSAPRackSlotLockIcon);
-            this.aaGroupBoxRemoteTSAP.Controls.Add(this.aaConnectionResourceList2);
+            this.aaGroupBoxRemoteTSAP.Controls.Add(this.aaTSAPRackSlotList);
             this.aaGroupBoxRemoteTSAP.Controls.Add(this.aaLockIconConnectionResource);
             this.aaGroupBoxRemoteTSAP.Controls.Add(this.aaTextBoxRemoteTSAP);
             this.aaGroupBoxRemoteTSAP.Controls.Add(this.aaConnectionResourceList);
@@ -442,16 +442,16 @@ namespace S7C_S7_200Editor
             this.TSAPRackSlotLockIcon.TabStop = false;
             this.TSAPRackSlotLockIcon.Click += new System.EventHandler(this.TSAPRackSlotLockIcon_Click);
             // 
-            // aaConnectionResourceList2
+            // aaTSAPRackSlotList
             // 
-            this.aaConnectionResourceList2.Attribute = "TSAPRackSlot";
-            this.aaConnectionResourceList2.BackColor = System.Drawing.Color.Transparent;
-            this.aaConnectionResourceList2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.aaConnectionResourceList2.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.aaConnectionResourceList2.Location = new System.Drawing.Point(134, 24);
-            this.aaConnectionResourceList2.Name = "aaConnectionResourceList2";
-            this.aaConnectionResourceList2.Size = new System.Drawing.Size(72, 21);
-            this.aaConnectionResourceList2.TabIndex = 16;
+            this.aaTSAPRackSlotList.Attribute = "TSAPRackSlot";
+            this.aaTSAPRackSlotList.BackColor = System.Drawing.Color.Transparent;
+            this.aaTSAPRackSlotList.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.aaTSAPRackSlotList.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.aaTSAPRackSlotList.Location = new System.Drawing.Point(134, 24);
+            this.aaTSAPRackSlotList.Name = "aaTSAPRackSlotList";
+            this.aaTSAPRackSlotList.Size = new System.Drawing.Size(72, 21);
+            this.aaTSAPRackSlotList.TabIndex = 16;
             // 
             // aaLockIconConnectionResource
             // 
@@ -933,7 +933,7 @@ namespace S7C_S7_200Editor
 			
 						
 			aaConnectionResourceList.Enabled = false;
-			aaConnectionResourceList2.Enabled = false;
+			aaTSAPRackSlotList.Enabled = false;
 			
 
 		}
@@ -944,7 +944,7 @@ namespace S7C_S7_200Editor
 			aaLTSAPBackList.Enabled = true;
 
 			aaConnectionResourceList.Enabled = true;
-			aaConnectionResourceList2.Enabled = true;
+			aaTSAPRackSlotList.Enabled = true;
 
 		}
 
@@ -959,7 +959,7 @@ namespace S7C_S7_200Editor
 					aaLTSAPBackList.SelectedIndex = 87;
 							
 					aaConnectionResourceList.SelectedIndex =77;
-					aaConnectionResourceList2.SelectedIndex =87;
+					aaTSAPRackSlotList.SelectedIndex =87;
 
 					this.CheckDefault();
 				}
@@ -971,7 +971,7 @@ namespace S7C_S7_200Editor
 					aaLTSAPBackList.SelectedIndex = 0;
 							
 					aaConnectionResourceList.SelectedIndex =3;
-					aaConnectionResourceList2.SelectedIndex =0;
+					aaTSAPRackSlotList.SelectedIndex =0;
 				
 				}
 		}
@@ -986,7 +986,7 @@ namespace S7C_S7_200Editor
 					aaLTSAPBackList.SelectedIndex = 87;
 							
 					aaConnectionResourceList.SelectedIndex = 77;
-					aaConnectionResourceList2.SelectedIndex =  87;
+					aaTSAPRackSlotList.SelectedIndex =  87;
 
 					this.CheckDefault();
 				}
