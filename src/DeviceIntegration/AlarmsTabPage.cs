@@ -23,7 +23,6 @@ namespace DeviceIntegration
             AlarmsTabControl.TabIndex = 101;
             AlarmsTabControl.Location = new System.Drawing.Point(4, 22);
             base.Controls.Add(AlarmsTabControl);
-            AlarmsTabControl = null;
 
 		}
 

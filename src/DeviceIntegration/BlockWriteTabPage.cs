@@ -63,8 +63,6 @@ namespace DeviceIntegration
 			diTabControl.ShowAttributes = true;
 
 			this.Controls.Add(diTabControl);
-
-			diTabControl = null;
 		}
 
 		/// <summary>

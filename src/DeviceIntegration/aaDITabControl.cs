@@ -723,7 +723,7 @@ namespace DeviceIntegration
 							if (!CheckLine(line, DelimiterTextBox))
 							{
 								hasInvalidLine = true;
-								string message = "  Ignoring invalid line '" + line.ToString() + "'";
+								string message = "  Ignoring invalid line '" + line + "'";
 								m_ParentForm.LogWarning(message);
 							}
 							else
@@ -878,7 +878,7 @@ namespace DeviceIntegration
 							{
 								using (StreamWriter sw = new StreamWriter(fileName))
 								{
-									string delimiter = DelimiterTextBox.Text.ToString();
+									string delimiter = DelimiterTextBox.Text;
 
 									foreach (string item in items2)
 									{
@@ -927,7 +927,7 @@ namespace DeviceIntegration
 				return false;
 			};
 
-			string DiLimChr = DelimiterTextBox.Text.ToString();
+			string DiLimChr = DelimiterTextBox.Text;
 
 			string DiLimChrQ = "\"" + DiLimChr + "\"";
 			int DiLimChrQPos = inStr.IndexOf(DiLimChrQ);

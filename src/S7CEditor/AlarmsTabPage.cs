@@ -32,7 +32,6 @@ namespace S7CEditor
 			AlarmsTab.TabIndex = 101;
 			AlarmsTab.Location = new Point( 16, 24 );
 			this.Controls.Add(AlarmsTab);
-			AlarmsTab = null;
 		}
 
 		protected override void Dispose( bool disposing )

@@ -40,7 +40,7 @@ namespace S7C_S7Editor
             BlockRead.m_AddPrimitiveButton.Attribute = "BlockReadList";
             BlockRead.m_RemovePrimitiveButton.Attribute = "BlockReadList";
             BlockRead.ShowAttributes = true;
-            Controls.Add((Control)BlockRead);
+            Controls.Add(BlockRead);
             BlockRead = null;
         }
         #endregion

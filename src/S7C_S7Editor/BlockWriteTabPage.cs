@@ -40,7 +40,7 @@ namespace S7C_S7Editor
             BlockWrite.m_AddPrimitiveButton.Attribute = "BlockWriteList";
             BlockWrite.m_RemovePrimitiveButton.Attribute = "BlockWriteList";
             BlockWrite.ShowAttributes = true;
-            Controls.Add((Control)BlockWrite);
+            Controls.Add(BlockWrite);
             BlockWrite = null;
         }
         #endregion

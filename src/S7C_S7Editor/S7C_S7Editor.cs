@@ -81,9 +81,7 @@ namespace S7C_S7Editor
 
             try
             {
-                AlarmsTabPage alarmsPage = new AlarmsTabPage();
-                MainTabPages.Add(alarmsPage);
-                alarmsPage = null;
+                MainTabPages.Add(new AlarmsTabPage());
                 
                 ScanGroupPage = new SICustomScanGroupTabPage();
                 MainTabPages.Add(ScanGroupPage);
@@ -97,9 +95,7 @@ namespace S7C_S7Editor
                 MainTabPages.Add(BlockWritePage);
                 BlockWritePage = null;
 
-                TagCreatorTabPage tagcreator = new TagCreatorTabPage();
-                MainTabPages.Add(tagcreator);
-                tagcreator = null;
+                MainTabPages.Add(new TagCreatorTabPage());
             }
             catch(Exception ex)
             {

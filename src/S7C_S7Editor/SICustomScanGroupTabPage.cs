@@ -47,7 +47,6 @@ namespace S7C_S7Editor
             tabControl.m_RemovePrimitiveButton.Attribute = "ScanGroupList";
             tabControl.ShowAttributes = true;
             Controls.Add(tabControl);
-            tabControl = null;
         }
         /// <summary>
         /// Clean up any resources being used.

@@ -32,7 +32,6 @@ namespace S7C_S7Editor {
 
 			// Add the child control to the collection of child controls.
 			this.Controls.Add(t);
-			t = null;
 		}
 
 		protected override void Dispose(bool disposing) 

@@ -675,7 +675,7 @@ namespace S7C_S7Editor
 							if(!CheckLine(line,DelimiterTextBox))
 							{
 								invalidLines = true;
-								string errText = "  Ignoring invalid line '" + line.ToString() + "'";
+								string errText = "  Ignoring invalid line '" + line + "'";
 								m_ParentForm.LogWarning(errText);
 							}
 							else
@@ -820,7 +820,7 @@ namespace S7C_S7Editor
 						{
 							using (StreamWriter sw = new StreamWriter(fileName))
 							{
-								string delim = DelimiterTextBox.Text.ToString();
+								string delim = DelimiterTextBox.Text;
 
 								foreach(string s in itemListArray)
 								{
@@ -853,7 +853,7 @@ namespace S7C_S7Editor
 			int refStart	= -1;
 			int refStop		= -1;
 
-			string delim = DelimiterTextBox.Text.ToString();
+			string delim = DelimiterTextBox.Text;
 
 			string searchStr = "\"" + delim + "\"";
 			int refIndex = inStr.IndexOf(searchStr);

@@ -636,8 +636,7 @@ namespace S7C_S7Editor
             else
                 return;
 
-            object o = m_ParentForm.GetData("ScanGroupList", "value");
-            System.Array arr = o as System.Array;
+            System.Array arr = m_ParentForm.GetData("ScanGroupList", "value") as System.Array;
 
             //At present, this support only scan groups specific attribs, not those of the un-subordinated attributes
             string[] attribs = new string[]{"UpdateRateCmd",
@@ -909,7 +908,7 @@ namespace S7C_S7Editor
                         {
                             using (StreamWriter writer = new StreamWriter(fileName))
                             {
-                                string delimiterToken = DelimiterTextBox.Text.ToString();
+                                string delimiterToken = DelimiterTextBox.Text;
                                 foreach (string item in array)
                                 {
                                     m_ParentForm.SetData(aliasref, "", item);
@@ -967,7 +966,7 @@ namespace S7C_S7Editor
                 return false;
             }
 
-            string delimiterToken = DelimiterTextBox.Text.ToString();
+            string delimiterToken = DelimiterTextBox.Text;
 
             //"[delim]
             string strSearch = "\"" + delimiterToken + "\"";

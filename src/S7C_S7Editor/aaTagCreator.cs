@@ -1440,7 +1440,7 @@ namespace S7C_S7Editor
 			if(treeViewNameFilters.TopNode == null)
 				return;
 
-			char[] delimiter = new char[]{Convert.ToChar(';')};
+			char[] delimiter = new char[]{';'};
 			string[] FilterItems = NameFilter.Split(delimiter);
 
 			foreach(string item in FilterItems)
@@ -1921,7 +1921,6 @@ namespace S7C_S7Editor
 
 		private void treeViewNameFilters_AfterLabelEdit(object sender, System.Windows.Forms.NodeLabelEditEventArgs e)
 		{
-			TreeNode pNode = e.Node.Parent;
 			if(e.Label == null || (e.Label != null && e.Label.Trim() == ""))
 			{
 				if(e.Node.Text == "")
@@ -1984,7 +1983,6 @@ namespace S7C_S7Editor
 
 		private void aaListViewItemArea_ItemDrag(object sender, System.Windows.Forms.ItemDragEventArgs e)
 		{
-			ListViewItem item = (ListViewItem)e.Item;
 			ListViewItem dragItem = null;
 			ListViewItem[] items;
 			int count = 0;

@@ -30,23 +30,10 @@ namespace S7C_S7_200Editor
             base.PrependTabPages(MainTabPages);
 			try
 			{
-                DeviceIntegration.AlarmsTabPage pulseAlarmsTab = new DeviceIntegration.AlarmsTabPage();
-				MainTabPages.Add(pulseAlarmsTab);
-				pulseAlarmsTab = null;
-				
-
-                S7C_S7Editor.SICustomScanGroupTabPage ScanGrouptab = new S7C_S7Editor.SICustomScanGroupTabPage();
-                MainTabPages.Add(ScanGrouptab);
-                ScanGrouptab = null;
-
-                S7C_S7Editor.BlockReadTabPage ReadBlockTab = new S7C_S7Editor.BlockReadTabPage();
-                MainTabPages.Add(ReadBlockTab);
-                ReadBlockTab = null;
-
-                DeviceIntegration.BlockWriteTabPage WriteBlockTab = new DeviceIntegration.BlockWriteTabPage();
-                MainTabPages.Add(WriteBlockTab);
-                WriteBlockTab = null;
-
+                MainTabPages.Add(new DeviceIntegration.AlarmsTabPage());
+                MainTabPages.Add(new S7C_S7Editor.SICustomScanGroupTabPage());
+                MainTabPages.Add(new S7C_S7Editor.BlockReadTabPage());
+                MainTabPages.Add(new DeviceIntegration.BlockWriteTabPage());
             }
 			catch (Exception e)
 			{

@@ -47,7 +47,7 @@ namespace ArchestraEditorFramework
 				else if (!a.EndsWith(".Options"))
 				{
 					Attr attr = obj.Get(a, true);
-					attr.Value = IsList(a, attr) ? (object)(kv[1] == "" ? new string[0] : kv[1].Split('|')) : Parse(kv[1]);
+					attr.Value = IsList(a, attr) ? (kv[1] == "" ? new string[0] : kv[1].Split('|')) : Parse(kv[1]);
 				}
 			}
 			return obj;
