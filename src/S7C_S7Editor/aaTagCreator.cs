@@ -2811,7 +2811,7 @@ namespace S7C_S7Editor
 			return false;
 		}
 
-		#region DEFINE UPDATE SCHEMTIC BORWSERSTATEDITRY
+		#region Basket refresh
 		private void RefreshBasket()
 		{
 			ListViewItem topItem = aaListViewBasket.TopItem;
