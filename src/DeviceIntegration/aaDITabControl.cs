@@ -704,7 +704,7 @@ namespace DeviceIntegration
 				string aliasReference = primitive + "." + ALIAS_REF;
 				string removeItems = primitive + "." + ITEM_REMOVE;
 
-				System.Array items2 = m_ParentForm.GetData(itemAttributeList, "value") as System.Array;  
+				System.Array items = m_ParentForm.GetData(itemAttributeList, "value") as System.Array;  
 				
 				try
 				{
@@ -743,9 +743,9 @@ namespace DeviceIntegration
 							ArrayList index = new ArrayList();
 
 							// check if any of the new entries already exist in the attribute list
-							if ((items2 != null) && (items2.Length > 0))
+							if ((items != null) && (items.Length > 0))
 							{
-								foreach (string item in items2)
+								foreach (string item in items)
 								{
 									for (int i = 0; i < nameArray.Count; i++)
 									{
@@ -859,7 +859,7 @@ namespace DeviceIntegration
 
 						string itemAttributeList = primitive + "." + ITEM_LIST;
 						string aliasReference = primitive + "." + ALIAS_REF;
-						System.Array items2 = m_ParentForm.GetData(itemAttributeList, "value") as System.Array;  
+						System.Array items = m_ParentForm.GetData(itemAttributeList, "value") as System.Array;  
 
 						string fileName = fileDialog.FileName;
 						myStream.Close();
@@ -874,13 +874,13 @@ namespace DeviceIntegration
 						else
 						{
 
-							if( (items2 != null) && (items2.Length > 0) )
+							if( (items != null) && (items.Length > 0) )
 							{
 								using (StreamWriter sw = new StreamWriter(fileName))
 								{
 									string delimiter = DelimiterTextBox.Text;
 
-									foreach (string item in items2)
+									foreach (string item in items)
 									{
 										m_ParentForm.SetData(aliasReference, "", item) ;
 										string attribute = Convert.ToString(m_ParentForm.GetData(aliasReference));

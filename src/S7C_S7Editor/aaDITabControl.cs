@@ -537,7 +537,7 @@ namespace S7C_S7Editor
 				// Set attribute list
 				m_AttributeList.SetPrimitive(primitiveName);
 				m_AttributeLabel.Text = "Associated attributes for " + primitiveName + ":";
-				string baseName = primitiveName + ".ItemList";
+				string baseName = primitiveName + "." + ITEM_LIST;
 				m_AttributeLock.Attribute = baseName;
 				m_AddAttributeButton.Attribute = baseName;
 				m_RemoveAttributeButton.Attribute = baseName;
